@@ -1,0 +1,11 @@
+using System;
+
+namespace Inventory.Business.DomainObjects
+{
+    [Serializable]
+    public class PhysicalInventory : WarehouoseTransaction<PIMaterialItem>
+    {
+        public PhysicalInventory()
+            { }
+    }
+}

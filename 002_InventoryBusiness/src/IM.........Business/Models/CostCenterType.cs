@@ -1,0 +1,11 @@
+using Inventory.DAL;
+
+namespace Inventory.Business.DomainObjects
+{
+    public partial class CostCenterType : LookupTable
+    {
+        public CostCenterType()
+        {
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Inventory.Business.DomainObjects
+{
+    public class AdjustmentFilterMessage : FilterMessage
+    {
+
+    }
+}

@@ -1,0 +1,5 @@
+namespace Inventory.Business.DomainObjects
+{
+    public class IssueToCostCenterFilterMessage :FilterMessage
+    {}
+}

@@ -1,0 +1,11 @@
+namespace Inventory.Business.DomainObjects
+{
+    public class PurchaseOrderReceivingFilterMessage : FilterMessage
+    {
+
+    }
+    public class CopyOfPurchaseOrderReceivingFilterMessage 
+    {
+
+    }
+}

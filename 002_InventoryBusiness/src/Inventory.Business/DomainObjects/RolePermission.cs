@@ -1,0 +1,8 @@
+using Inventory.Business.DomainObjects;
+
+namespace Inventory.Business.DomainObjects
+{
+    public class RolePermission 
+    {
+    }
+}

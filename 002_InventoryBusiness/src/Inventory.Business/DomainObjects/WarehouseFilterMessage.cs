@@ -1,0 +1,8 @@
+using GlobalResources;
+
+namespace Inventory.Business.DomainObjects
+{
+    public class WarehouseFilterMessage : FilterMessage
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System.Resources;
+using Inventory.DAL;
+
+namespace Inventory.Business.DomainObjects
+{
+    public class CopyOfCompanyFilter : FilterMessage 
+    {
+    }
+}

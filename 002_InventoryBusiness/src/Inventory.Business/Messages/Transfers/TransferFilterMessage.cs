@@ -1,0 +1,11 @@
+namespace Inventory.Business.DomainObjects
+{
+	public class CopyOfTransferFilterMessage
+	{
+		
+		public CopyOfTransferFilterMessage()
+		{
+			
+		}
+	}
+}

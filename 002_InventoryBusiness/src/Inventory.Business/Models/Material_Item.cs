@@ -1,0 +1,8 @@
+using Inventory.DAL;
+
+namespace Inventory.Business.DomainObjects
+{
+    public class MaterialItem
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using Inventory.Business.Administration;
+namespace Inventory.Business.Services
+{
+    enum CalculationType
+    {
+        Add = 0,
+        Deduct = 1
+    }
+}

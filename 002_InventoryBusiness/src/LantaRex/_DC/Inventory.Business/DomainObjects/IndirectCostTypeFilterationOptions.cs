@@ -1,0 +1,12 @@
+namespace Inventory.Business.DomainObjects
+{
+    public class IndirectCostTypeFilterationOptions
+    {
+        public string Type;
+        public string SunCode;
+        public IndirectCostTypeFilterationOptions()
+        {
+        }
+    }
+
+}

@@ -1,0 +1,8 @@
+using Inventory.Business.API;
+
+namespace Inventory.Business.DomainObjects
+{
+    public class WorkingItemGroupFilterMessage : FilterMessage
+    {
+    }
+}

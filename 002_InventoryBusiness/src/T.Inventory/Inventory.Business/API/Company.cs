@@ -1,0 +1,9 @@
+namespace Inventory.Business.API
+{
+    class Company
+    {
+       public void GetCompanyList()
+        {
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using Inventory.Business.DomainObjects;
+
+namespace Inventory.Business.API
+{
+    class MaterialCategory
+    {
+        public void GetMaterialCategoryList()
+        {
+        }
+        public void GetMaterialCategories(MaterialItemGroup Group)
+        { }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Inventory.DAL.PartialClasses
+{
+    internal class PurchaseRequestHistory
+    {
+        public PurchaseRequestHistory()
+        {
+        }
+    }
+}
