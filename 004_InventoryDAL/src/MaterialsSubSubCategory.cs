@@ -9,7 +9,6 @@ using System.Xml.Serialization;
 using Elmah;
 using DynamicDataHelpers;
 using GlobalResource;
-using DynamicDataHelpers.ClientResources;
 
 namespace Inventory.DAL
 {

@@ -4,7 +4,6 @@ using System.Data.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using DynamicDataHelpers;
-using DynamicDataHelpers.ClientResources;
 using GlobalResource;
 
 namespace Inventory.DAL

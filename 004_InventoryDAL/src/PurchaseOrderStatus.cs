@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using GlobalResource;
 using DynamicDataHelpers;
-using DynamicDataHelpers.ClientResources;
 using System.ComponentModel.DataAnnotations;
 using System.Linq.Expressions;
 using System.Data.Objects.DataClasses;

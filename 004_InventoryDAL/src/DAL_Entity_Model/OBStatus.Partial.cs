@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using DynamicDataHelpers;
 using GlobalResource;
-using CommonObjects.Functions;
 
 namespace Inventory.DAL
 {

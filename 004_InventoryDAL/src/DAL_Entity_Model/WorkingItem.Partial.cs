@@ -7,7 +7,6 @@ using System.ComponentModel.DataAnnotations;
 using DynamicDataHelpers;
 using DynamicDataHelpers.CascadeExtensions;
 using GlobalResource;
-using CommonObjects.Functions;
 using System.Data.Objects;
 using System.Data.Objects.DataClasses;
 using System.Runtime.Serialization;

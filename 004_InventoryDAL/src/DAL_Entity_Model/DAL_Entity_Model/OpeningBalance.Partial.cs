@@ -4,7 +4,6 @@ using GlobalResource;
 using DynamicDataHelpers;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using CommonObjects.Functions;
 using System.Data.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;

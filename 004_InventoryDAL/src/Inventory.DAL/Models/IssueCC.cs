@@ -55,7 +55,7 @@ namespace Inventory.DAL
             {
                 int maxCode = conte.IssuetoCC.Where(adj => adj.ProjectWarehouse.Warehouse.ID == this.ProjectWarehouse.Warehouse.ID).OrderByDescending(adj => adj.Code).Select(adj => adj.Code).FirstOrDefault();
                 Code = maxCode + 1;
-                FullCode = DalService.GetFullCode(Code, this.ProjectWarehouse.ProjectWarehouseReference);
+                FullCode = DalService.GetFullCode(Code, this.ProjectWarehouse, this.ProjectWarehouseReference);
             }
             catch (Exception)
             {

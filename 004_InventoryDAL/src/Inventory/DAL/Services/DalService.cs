@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Data.Objects.DataClasses;
-using Common;
 
 [assembly: CLSCompliant(true)]
 namespace Inventory.DAL
