@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.Objects;
 using System.Linq;
 using Inventory.Business.DomainObjects;
-using Inventory.Business.DomainObjects.Extenstions;
 
 namespace Inventory.Business.API
 {

@@ -4,7 +4,7 @@ namespace Inventory.Business.DomainObjects
     {
         public string Name { get; set; }
         public string Code { get; set; }
-        public Company Company { get; set; }
+        public Inventory.DAL.Company Company { get; set; }
         public City City { get; set; }
         public int? ID { get; set; }
     }

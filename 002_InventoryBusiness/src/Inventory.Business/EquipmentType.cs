@@ -27,7 +27,7 @@ namespace Inventory.Business
 
 
             if (!CheckName(entity.Name, entity.ID))
-                throw new ExistNameException(Equipment.EquipmentTypeNameException);
+                throw new ExistNameException(GlobalResource.Equipment.EquipmentTypeNameException);
             
 
             Context.SaveChanges();

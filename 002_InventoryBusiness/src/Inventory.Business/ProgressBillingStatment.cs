@@ -6,6 +6,9 @@ using Inventory.DAL;
 using Inventory.Business.DomainObjects;
 using System.Data;
 using System.Data.Objects;
+using Inventory.Business.API;
+using WorkFlowState = Inventory.Business.DomainObjects.WorkFlowState;
+using WorkFlowHistory = Inventory.DAL.WorkFlowHistory;
 
 namespace Inventory.Business
 {
@@ -44,7 +47,7 @@ namespace Inventory.Business
            
 
             // Work Flow functionality
-            WorkFlowHistory newFlow = entity.ProcessFlow();
+            WorkFlowHistory newFlow = ProcessWorkFlow.ProcessFlow(entity);
             Context.AddToWorkFlowHistory(newFlow);
             // end
 
@@ -67,7 +70,7 @@ namespace Inventory.Business
             var result = trn.ToDomainObject();
 
             // for view case check only
-            if (!result.IsUserAuthorizedToView())
+            if (!ProcessWorkFlow.IsUserAuthorizedToView(result))
                 throw new AccessIsDeniedException();
 
             return result;
@@ -86,11 +89,11 @@ namespace Inventory.Business
                 throw new ElnolorException("ProgressBillingStatment need to be saved first");
             if (entity.State == WorkFlowState.ProgressBillingStatement_Draft)
                 throw new InvalidStateException("ProcessFlow", "Draft");
-            if (!entity.IsUserAuthorizedToView())
+            if (!ProcessWorkFlow.IsUserAuthorizedToView(entity))
                 throw new AccessIsDeniedException();
            
             // Work Flow functionality
-            WorkFlowHistory newFlow = entity.ProcessFlow(isBackword, comment);
+            WorkFlowHistory newFlow = ProcessWorkFlow.ProcessFlow(entity, isBackword, comment);
             Context.AddToWorkFlowHistory(newFlow);
             // end
 

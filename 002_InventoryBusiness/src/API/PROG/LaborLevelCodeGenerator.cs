@@ -18,7 +18,7 @@ namespace Inventory.Business.API
             try
             {
                 InventoryEntities context = new InventoryEntities();
-                LaborLevel dalLaborLevel = context.LaborLevel.OrderByDescending(i => i.ID).FirstOrDefault();
+                DAL.LaborLevel dalLaborLevel = context.LaborLevel.OrderByDescending(i => i.ID).FirstOrDefault();
                 if (dalLaborLevel != null)
                 {
                     int intCode;

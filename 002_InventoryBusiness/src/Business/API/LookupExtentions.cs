@@ -6,7 +6,7 @@ namespace Inventory.Business.API
 {
     public static class LookupExtentions
     {
-        public static List<UnitofMeasure> ToDomainObjects(this IEnumerable<UOM> unitOfMeasureList)
+        public static List<UnitofMeasure> ToDomainObjects(this IEnumerable<DAL.UOM> unitOfMeasureList)
         {
             var resultList = new List<UnitofMeasure>();
             foreach (var uom in unitOfMeasureList)

@@ -19,7 +19,7 @@ namespace Inventory.Business.API
                 entity.State = WorkFlowState.SubContractor_Draft;
            var sub= entity.ToDALObject(Context);
            if (!CheckName(entity.Name, entity.ID))
-               throw new SubContractorNameException();
+               throw new ExistNameException(GlobalResource.SubContractor.SubContractorNameException);
           
             Context.SaveChanges();
             entity.ID = sub.ID;

@@ -1,7 +1,5 @@
 using System;
 using CommonObjects;
-using GlobalResources;
-using OperationResult = Inventory.Business.DomainObjects.OperationResult;
 
 namespace Inventory.Business.DomainObjects
 {

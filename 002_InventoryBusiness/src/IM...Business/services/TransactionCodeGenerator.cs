@@ -16,7 +16,7 @@ namespace Inventory.Business.API
         int warehouseId;
         string oldCode;
         TransactionDirection direction;
-        Warehouse warehose;
+        DAL.Warehouse warehose;
         InventoryEntities context = new InventoryEntities();
         bool isLocked = false;
 

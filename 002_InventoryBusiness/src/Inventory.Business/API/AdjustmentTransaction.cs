@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using Inventory.Business.DomainObjects;
 using Inventory.Business.Services;
-using GlobalResources;
 using CommonObjects;
 using System.Linq.Expressions;
 namespace Inventory.Business.API

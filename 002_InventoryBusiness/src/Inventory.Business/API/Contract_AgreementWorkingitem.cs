@@ -3,8 +3,6 @@ using System.Linq;
 using Inventory.DAL;
 using CommonObjects;
 using Inventory.Business.DomainObjects;
-using Inventory.Business.DomainObjects.UI.Web;
-using Inventory.DAL.UI.Web;
 
 namespace Inventory.Business.API
 {

@@ -19,7 +19,7 @@ namespace Inventory.Business.API
             try
             {
                 InventoryEntities context = new InventoryEntities();
-                CostCenterType lastCode = context.CostCenterType.OrderByDescending(i => i.ID).FirstOrDefault();
+                DAL.CostCenterType lastCode = context.CostCenterType.OrderByDescending(i => i.ID).FirstOrDefault();
                 if (lastCode == null)
                     return "1";
                 int newCode;

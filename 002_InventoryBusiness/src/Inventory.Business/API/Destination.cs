@@ -1,10 +1,10 @@
 using System.Linq;
 using Inventory.Business.DomainObjects;
-using Inventory.Business.Helpers;
 using Inventory.Business.Security;
 using Inventory.DAL;
 using System;
 using System.Data.Objects;
+using WarehouseStatus = Inventory.Business.DomainObjects.WarehouseStatus;
 
 namespace Inventory.Business.API
 {
@@ -15,7 +15,7 @@ namespace Inventory.Business.API
 
         }
 
-        public void GetDestination(Company company)
+        public void GetDestination(DAL.Company company)
         {
 
         }

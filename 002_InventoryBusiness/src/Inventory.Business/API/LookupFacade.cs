@@ -5,8 +5,9 @@ using Inventory.Business.DomainObjects;
 using Inventory.DAL;
 using Inventory.Business.Security;
 using GlobalResource;
-using ELNOLOR.Common.Utilities;
 using System.Web;
+using Currency = Inventory.DAL.Currency;
+using PurchaseOrderStatus = Inventory.DAL.PurchaseOrderStatus;
 
 namespace Inventory.Business.API
 {
@@ -189,28 +190,28 @@ namespace Inventory.Business.API
         #endregion
 
         #region Supplier
-        public static List<Supplier> GetSupplier()
+        public static List<DAL.Supplier> GetSupplier()
         {
             InventoryEntities context = new InventoryEntities();
             var query = context.Supplier.OrderBy(s => s.Name);
-            List<Supplier> outPut = query.ToList();
-            outPut.Insert(0, new Supplier() { ID = 0, Name = InventoryResources.Select });
+            List<DAL.Supplier> outPut = query.ToList();
+            outPut.Insert(0, new DAL.Supplier() { ID = 0, Name = InventoryResources.Select });
             return outPut;
         }
 
-        public static List<Supplier> GetSupplier(string textToInsertOnTop)
+        public static List<DAL.Supplier> GetSupplier(string textToInsertOnTop)
         {
             InventoryEntities context = new InventoryEntities();
-            List<Supplier> outPut = context.Supplier.OrderBy(s => s.Name).ToList();
-            outPut.Insert(0, new Supplier() { ID = 0, Name = textToInsertOnTop });
+            List<DAL.Supplier> outPut = context.Supplier.OrderBy(s => s.Name).ToList();
+            outPut.Insert(0, new DAL.Supplier() { ID = 0, Name = textToInsertOnTop });
             return outPut;
         }
 
-        public static List<Supplier> GetSupplierbyDestination(int destinationID, string textToInsertOnTop)
+        public static List<DAL.Supplier> GetSupplierbyDestination(int destinationID, string textToInsertOnTop)
         {
             InventoryEntities context = new InventoryEntities();
-            List<Supplier> outPut = context.Supplier.Where(s => s.City.Destination.Where(d => d.ID == destinationID).FirstOrDefault() != null).OrderBy(s => s.Name).ToList();
-            outPut.Insert(0, new Supplier() { ID = 0, Name = textToInsertOnTop });
+            List<DAL.Supplier> outPut = context.Supplier.Where(s => s.City.Destination.Where(d => d.ID == destinationID).FirstOrDefault() != null).OrderBy(s => s.Name).ToList();
+            outPut.Insert(0, new DAL.Supplier() { ID = 0, Name = textToInsertOnTop });
             return outPut;
         }
         #endregion
@@ -506,14 +507,14 @@ namespace Inventory.Business.API
        #endregion
 
         #region Methods Company
-        public static List<Company> GetCompanyForCurrentUser(string textToInsertOnTop)
+        public static List<DAL.Company> GetCompanyForCurrentUser(string textToInsertOnTop)
         {
             var outPut = LookupFacade.GetCompanyForCurrentUser();
-            outPut.Insert(0, new Company() { Name = textToInsertOnTop, ID = 0 });
+            outPut.Insert(0, new DAL.Company() { Name = textToInsertOnTop, ID = 0 });
             return outPut;
         }
 
-        public static List<Company> GetCompanyForCurrentUser()
+        public static List<DAL.Company> GetCompanyForCurrentUser()
         {
             InventoryEntities context = new InventoryEntities();
             var users = ElnolorRoleManager.GetUsersDelegatedThierWorkFor();
@@ -536,17 +537,17 @@ namespace Inventory.Business.API
         #endregion
 
         #region Equipment
-        public static List<EquipmentClassification> GetAllEquipmentClassification(string textToInsertOnTop)
+        public static List<DAL.EquipmentClassification> GetAllEquipmentClassification(string textToInsertOnTop)
         {
             InventoryEntities context = new InventoryEntities();
-            List<EquipmentClassification> outPut = context.EquipmentClassification.OrderBy(e => e.Name).ToList(); ;
-            outPut.Insert(0, new EquipmentClassification() { Name = textToInsertOnTop, ID = 0 });
+            List<DAL.EquipmentClassification> outPut = context.EquipmentClassification.OrderBy(e => e.Name).ToList(); ;
+            outPut.Insert(0, new DAL.EquipmentClassification() { Name = textToInsertOnTop, ID = 0 });
             return outPut;
         }
         #endregion
 
         #region Equipment Type
-        public static List<EquipmentType> GetAllEquipmentType(string textToInsertOnTop, int? classificationID)
+        public static List<DAL.EquipmentType> GetAllEquipmentType(string textToInsertOnTop, int? classificationID)
         {
             InventoryEntities context = new InventoryEntities();
 
@@ -555,24 +556,24 @@ namespace Inventory.Business.API
             if(classificationID.HasValue)
                 equipmentTypes = equipmentTypes.Where(e => e.EquipmentClassification.ID == classificationID).OrderBy(e => e.Name).ToList();
 
-            equipmentTypes.Insert(0, new EquipmentType() { Name = textToInsertOnTop, ID = 0 });
+            equipmentTypes.Insert(0, new DAL.EquipmentType() { Name = textToInsertOnTop, ID = 0 });
             return equipmentTypes;
 
         }
         #endregion
 
         #region Division
-        public static List<Division> GetAllDivision(string textToInsertOnTop)
+        public static List<DAL.Division> GetAllDivision(string textToInsertOnTop)
         {
             InventoryEntities context = new InventoryEntities();
-            List<Division> outPut = context.Division.OrderBy(e => e.Name).ToList(); ;
-            outPut.Insert(0, new Division() { Name = textToInsertOnTop, ID = 0 });
+            List<DAL.Division> outPut = context.Division.OrderBy(e => e.Name).ToList(); ;
+            outPut.Insert(0, new DAL.Division() { Name = textToInsertOnTop, ID = 0 });
             return outPut;
         }
         #endregion
 
         #region Labor Job
-        public static List<LaborJob> GetAllLaborJobs(string textToInsertOnTop, int? divisionID)
+        public static List<DAL.LaborJob> GetAllLaborJobs(string textToInsertOnTop, int? divisionID)
         {
             InventoryEntities context = new InventoryEntities();
 
@@ -581,7 +582,7 @@ namespace Inventory.Business.API
             if (divisionID != null && divisionID != 0)
                 laborJobs = laborJobs.Where(j => j.Division.ID == divisionID).ToList();
             
-            laborJobs.Insert(0, new LaborJob() { Name = textToInsertOnTop, ID = 0 });
+            laborJobs.Insert(0, new DAL.LaborJob() { Name = textToInsertOnTop, ID = 0 });
             return laborJobs;
         }
         #endregion
@@ -598,11 +599,11 @@ namespace Inventory.Business.API
         #endregion
 
         #region Indirect Cost Type
-        public static List<IndirectCostType> GetAllIndirectCostType(string textToInsertOnTop)
+        public static List<DAL.IndirectCostType> GetAllIndirectCostType(string textToInsertOnTop)
         {
             InventoryEntities context = new InventoryEntities();
-            List<IndirectCostType> outPut = context.IndirectCostType.ToList();
-            outPut.Insert(0, new IndirectCostType() { ID = 0, Type = textToInsertOnTop });
+            List<DAL.IndirectCostType> outPut = context.IndirectCostType.ToList();
+            outPut.Insert(0, new DAL.IndirectCostType() { ID = 0, Type = textToInsertOnTop });
             return outPut;
         }
         #endregion

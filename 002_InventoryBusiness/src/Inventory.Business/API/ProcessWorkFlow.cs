@@ -66,8 +66,8 @@ namespace Inventory.Business.API
         /// <returns>Una entrada de historial correspondiente al cambio de estado de la entidad.</returns>
         public static WorkFlowHistory ProcessFlow(IWorkFlow workFlow, bool isBackword, string comment)
         {
-            WorkFlowHistoryActionName actionName = isBackword ? WorkFlowHistoryActionName.Reject :
-                IsFirstState(workFlow) ? WorkFlowHistoryActionName.Add : WorkFlowHistoryActionName.Approve;
+            WorkFlowHistoryActionName actionName = isBackword ? WorkFlowHistoryActionName.Rejected :
+                IsFirstState(workFlow) ? WorkFlowHistoryActionName.Submitted : WorkFlowHistoryActionName.Approved;
             var StateId = (int)workFlow.State;
             DAL.WorkFlowState state = Context.WorkFlowState.Include("WorkFlowStateType")
                 .Where(i => i.ID == StateId).FirstOrDefault();

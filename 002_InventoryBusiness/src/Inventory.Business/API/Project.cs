@@ -50,7 +50,7 @@ namespace Inventory.Business.API
         private static IQueryable<DAL.Project> GetAllProjectsForCurrentUser(bool showProjectsWithIndirectRelactionWithUser)
         {
             InventoryEntities context = new InventoryEntities();
-            if (ElnolorRoleManager.IsUserInRole(Definitions.Role.Administrators))
+            if (ElnolorRoleManager.IsUserInRole(ElnolorRoles.Administrators))
             {
                 return context.Project.OrderBy(p => p.Name);
             }

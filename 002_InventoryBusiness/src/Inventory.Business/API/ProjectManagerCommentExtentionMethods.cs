@@ -5,7 +5,7 @@ using DomainObjects = Inventory.Business.DomainObjects;
 using DAL = Inventory.DAL;
 using Common = CommonObjects;
 
-namespace Inventory.Business.API
+namespace Inventory.Business.DomainObjects
 {
     public static class ProjectManagerCommentExtentionMethods
     {

@@ -1,7 +1,6 @@
 using System;
 using Inventory.DAL;
 using System.Transactions;
-using CommonObjects.Validation;
 using CommonObjects;
 using GlobalResource;
 using Inventory.Business.Services;
@@ -9,7 +8,7 @@ using Inventory.Business.DomainObjects;
 
 namespace Inventory.Business.API
 {
-    public class ProjectUser : BusinessManagerBase<ProjectUsers>
+    public class ProjectUser : BusinessManagerBase<DomainObjects.ProjectUsers>
     {
         public override void Save(Inventory.Business.DomainObjects.ProjectUsers entity)
         {

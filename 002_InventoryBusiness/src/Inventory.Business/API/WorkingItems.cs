@@ -4,11 +4,8 @@ using System.Linq;
 using Inventory.DAL;
 using Inventory.Business.DomainObjects;
 using CommonObjects;
-using CommonObjects.Validation;
-using Inventory.Business.DomainObjects.UI.Web;
 using GlobalResource;
 using System.Web;
-using Inventory.DAL.UI.Web;
 
 namespace Inventory.Business.API
 {
@@ -151,7 +148,7 @@ namespace Inventory.Business.API
         /// </summary>
         /// <param name="subCategoryId">Sub category object id.</param>
         /// <returns>List of working items objects.</returns>
-        public List<Inventory.DAL.WorkingItem> GetWorkingItems(int? subCategoryId)
+        public List<Inventory.DAL.WorkingItem> GetWorkingItems(int? subCategoryId = null)
         {
             CreateDataContext();
 
@@ -166,7 +163,7 @@ namespace Inventory.Business.API
         /// </summary>
         /// <param name="categoryId">Category object.</param>
         /// <returns>List of working items sub category objects.</returns>
-        public List<WorkingItemSubCategory> GetWorkingItemSubCategory(int? categoryId)
+        public List<DAL.WorkingItemSubCategory> GetWorkingItemSubCategory(int? categoryId = null)
         {
             CreateDataContext();
 
@@ -181,7 +178,7 @@ namespace Inventory.Business.API
         /// </summary>
         /// <param name="groupId">Group object.</param>
         /// <returns>List of working items catetgory objects.</returns>
-        public List<WorkingItemCategory> GetWorkingItemCategory(int? groupId)
+        public List<DAL.WorkingItemCategory> GetWorkingItemCategory(int? groupId)
         {
             CreateDataContext();
 
@@ -195,7 +192,7 @@ namespace Inventory.Business.API
         /// Return working items group objects.
         /// </summary>
         /// <returns>List of working items group objects.</returns>
-        public List<WorkingItemGroup> GetWorkingItemGroup()
+        public List<DAL.WorkingItemGroup> GetWorkingItemGroup()
         {
             CreateDataContext();
             return Entities.WorkingItemGroup.Select(item => item).ToList();

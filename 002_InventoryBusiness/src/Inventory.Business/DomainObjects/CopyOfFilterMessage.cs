@@ -1,6 +1,6 @@
 namespace Inventory.Business.DomainObjects
 {
-    public class CopyOfFilterMessage
+    public class FilterMessage
     {
     }
 }

@@ -139,7 +139,7 @@ namespace Inventory.Business.DomainObjects
         /// </summary>
         /// <param name="list"></param>
         /// <returns></returns>
-        public static List<int?> ToIdList(this IEnumerable<Destination> list)
+        public static List<int?> ToIdList(this IEnumerable<Inventory.DAL.Destination> list)
         {
             List<int?> newList = new List<int?>();
             foreach (var item in list)
@@ -309,7 +309,7 @@ namespace Inventory.Business.DomainObjects
 
             if (loadChild) DalService.Load(entity.PurchaseRequestHistory);
 
-            var domainObject = new Inventory.Business.PurchaseRequest
+            var domainObject = new PurchaseRequest
             {
                 PurchaseRequestLine = new List<PurchaseRequestLine>(),
                 Comment = entity.Comment,
@@ -489,7 +489,7 @@ namespace Inventory.Business.DomainObjects
             return lst;
         }
 
-        public static Inventory.Business.Contract ToDomainObject(this Inventory.DAL.Contract entity)
+        public static Contract ToDomainObject(this Inventory.DAL.Contract entity)
         {
             if (entity == null)
                 return null;
@@ -503,7 +503,7 @@ namespace Inventory.Business.DomainObjects
 
             DalService.Load(entity.WorkFlowStateReference);
 
-            Inventory.Business.Contract domainObject = new Inventory.Business.Contract
+            Contract domainObject = new Contract
             {
                 ContractItems = new List<ContractItem>(),
                 ContractPaymentTerms = new List<ContractPaymentTerm>(),
@@ -639,7 +639,7 @@ namespace Inventory.Business.DomainObjects
             return lst;
         }
 
-        public static Inventory.DAL.Contract ToDalObject(this Inventory.Business.Contract item, InventoryEntities context)
+        public static Inventory.DAL.Contract ToDalObject(this Contract item, InventoryEntities context)
         {
             if (item == null)
                 return null;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using GlobalResources;
 using CommonObjects;
 
 namespace Inventory.Business.DomainObjects

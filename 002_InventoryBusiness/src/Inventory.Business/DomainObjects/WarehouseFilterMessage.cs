@@ -1,4 +1,3 @@
-using GlobalResources;
 
 namespace Inventory.Business.DomainObjects
 {

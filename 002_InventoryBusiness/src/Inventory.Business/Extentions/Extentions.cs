@@ -2,8 +2,6 @@ using System.Linq;
 using CommonObjects;
 using System.Data.Objects.DataClasses;
 using Inventory.DAL;
-using Inventory.Business.DomainObjects.UI.Web;
-using Inventory.DAL.UI.Web;
 using Inventory.Business.DomainObjects;
 
 namespace Inventory.Business.API

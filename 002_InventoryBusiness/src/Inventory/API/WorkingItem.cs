@@ -1,11 +1,7 @@
 using Inventory.DAL;
 using System.Data.Objects;
-using Inventory.Business.Util;
 using Inventory.Business.DomainObjects;
-using Inventory.Business.Validation;
 using CommonObjects;
-using Inventory.Business.ExceptionHandling;
-using CommonObjects.Util;
 using Inventory.Business.Services;
 
 namespace Inventory.Business.API

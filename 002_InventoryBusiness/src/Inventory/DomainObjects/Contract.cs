@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Inventory.Business.Services;
-using Inventory.Business.Util;
 using Inventory.Business.API;
-using CommonObjects.Collections;
 
 namespace Inventory.Business.DomainObjects
 {

@@ -1,6 +1,5 @@
 using System;
 using Inventory.Business.Services;
-using Inventory.Business.Util;
 
 namespace Inventory.Business.DomainObjects
 {

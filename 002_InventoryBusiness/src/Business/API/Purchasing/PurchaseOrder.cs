@@ -77,7 +77,7 @@ namespace Inventory.Business.API.Purchasing
             int maxCode;
             try
             {
-                maxCode = context.PurchaseOrder.Where(po => po.Visibility).Where(po => po.CreatedDate.Year == DateTime.Now.Year).Select(po => po.Code).Max() ?? 0;
+                maxCode = context.PurchaseOrder.Where(po => po.Visibility).Where(po => po.CreatedDate.Year == DateTime.Now.Year).Select(po => (int?)po.Code).Max() ?? 0;
 
                 Code = maxCode + 1;
                 return DAL.DalService.GetFullCode(Code.ToString("000000"), year[2] + "" + year[3]);

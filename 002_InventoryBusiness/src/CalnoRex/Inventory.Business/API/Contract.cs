@@ -3,13 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using Inventory.DAL;
 using Inventory.Business.DomainObjects;
-using Inventory.Business.QueryObjects;
 using CommonObjects;
-using Inventory.Utilites;
 using Inventory.Business.Security;
 using System.Web;
 using System.Data.Objects;
 using System.Transactions;
+using WorkFlowState = Inventory.Business.DomainObjects.WorkFlowState;
+using WorkFlowHistory = Inventory.DAL.WorkFlowHistory;
 namespace Inventory.Business.API
 {
     public class Contract : BusinessManagerBase<DomainObjects.Contract>
@@ -28,7 +28,7 @@ namespace Inventory.Business.API
                     entity.ContractCode = contractCodeGenerator.GetCode(domainContract, project.Code);
                 }
 
-                if (entity.State == WorkFlowState.Any)
+                if (entity.State == 0)
                     entity.State = WorkFlowState.Contract_Draft;
 
                 Inventory.DAL.Contract dalContract = entity.ToDalObject(Context);

@@ -34,7 +34,7 @@ namespace Inventory.Business.API
         public List<string> GetUsersDelegatedThierWorkFor(string userName)
         {
             List<string> usersName;
-            usersName = (from d in Context.Delegation.Include("aspnet_Users.aspnet_Roles")
+            usersName = (from d in Context.Delegation.Include("FromUser.aspnet_Roles")
                              where d.ToUser.UserName == userName
                              where d.IsActive == true
                              select d.FromUser.UserName).Distinct().ToList();
@@ -44,7 +44,7 @@ namespace Inventory.Business.API
         public List<string> GetRolesDelelgatedTo(string userName)
         {
             List<string> roleNames;
-            roleNames = (from d in Context.Delegation.Include("aspnet_Users.aspnet_Roles")
+            roleNames = (from d in Context.Delegation.Include("FromUser.aspnet_Roles")
                          where d.ToUser.UserName == userName
                          where d.IsActive == true
                          from r in d.FromUser.aspnet_Roles

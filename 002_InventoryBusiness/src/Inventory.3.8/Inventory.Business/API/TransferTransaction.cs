@@ -67,7 +67,7 @@ namespace Inventory.Business.API
                 {
                     Material = item.Id,
                     Quantity = 0 - item.Quantity,
-                    Area = (Area)(dataWarehouseMeterial.Material.IsOnsite ? WarehouseManager.onsiteArea : WarehouseManager.inventoryArea)
+                    Area = (Area)(dataWarehouseMeterial.Material.IsOnsite ? Area.OnSite : Area.Inventory)
                 }
                     );
 
@@ -153,7 +153,7 @@ namespace Inventory.Business.API
                     Material = material.Material.ID,
                     Quantity = material.Quantity,
                     Price = material.Cost,
-                    Area = (Area)(material.Material.IsOnsite ? WarehouseManager.onsiteArea : WarehouseManager.inventoryArea)
+                    Area = (Area)(material.Material.IsOnsite ? Area.OnSite : Area.Inventory)
                 }
                 );
 
@@ -235,7 +235,7 @@ namespace Inventory.Business.API
                         Name = material.Material.Name,
                         Cost = material.Cost,
                         Quantity = material.Quantity,
-                        Area = (Area)(material.Material.IsOnsite ? WarehouseManager.onsiteArea : WarehouseManager.inventoryArea),
+                        Area = (Area)(material.Material.IsOnsite ? Area.OnSite : Area.Inventory),
                         UOM = material.Material.UOM.Name,
                         Available = Convert.ToDecimal(material.Available)
                     }
@@ -255,7 +255,7 @@ namespace Inventory.Business.API
                 Code = material.Code,
                 OldCode = material.OldCode,
                 Name = material.Name,
-                Area = (Area)(material.IsOnsite ? WarehouseManager.onsiteArea : WarehouseManager.inventoryArea),
+                Area = (Area)(material.IsOnsite ? Area.OnSite : Area.Inventory),
                 Cost = material.WarehouseMaterial.FirstOrDefault().AvgCost,
                 Available = material.IsOnsite ? material.WarehouseMaterial.First().OnSiteQuantity : material.WarehouseMaterial.First().InventoryQuantity,
                 UOM = material.UOM.Name,

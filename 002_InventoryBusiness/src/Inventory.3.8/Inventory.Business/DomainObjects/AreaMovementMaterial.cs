@@ -1,6 +1,6 @@
 namespace Inventory.Business.DomainObjects
 {
-    public class AreaMovementMaterial
+    public class AreaMovementMaterial : MovingBetweenAreas.IAreaMovementMaterial
     {
         public int Id { get; set; }
         public string Code { get; set; }

@@ -3,14 +3,12 @@ using System.Linq;
 using Inventory.DAL;
 using System.Linq.Expressions;
 using Inventory.Business.Security;
-using CommonObjects.ELNOLOR_EDSystemObject.Data;
-using Inventory.Business.DomainObjects.Classes.Inventory.DomainObjects;
 using CommonObjects;
 using System.Transactions;
 using Inventory.Business.DomainObjects;
 using System.Data.Objects;
-using Inventory.Business.API.Project;
 using System.Web.Security;
+using WarehouseStatus = Inventory.Business.DomainObjects.WarehouseStatus;
 
 namespace Inventory.Business.API
 {

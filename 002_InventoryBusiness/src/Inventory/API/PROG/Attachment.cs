@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using Inventory.Business.Util;
 using Inventory.Business.DomainObjects;
-using Inventory.Business.Validation;
 using System.Linq;
 using Inventory.DAL;
 using System.IO;

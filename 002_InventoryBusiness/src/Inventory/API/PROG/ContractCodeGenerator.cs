@@ -14,7 +14,7 @@ namespace Inventory.Business.API
         static Mutex contractLocker = new Mutex();
         bool isLocked = false;
         
-        public string GetCode(Contract previouseContract, string projectCode)
+        public string GetCode(DomainObjects.Contract previouseContract, string projectCode)
         {
 
             

@@ -1,14 +1,9 @@
 using System;
-using Inventory.Business.Util;
 using Inventory.Business.DomainObjects;
 using System.Data.Objects;
-using Inventory.Business.Validation;
 using System.Linq;
 using Inventory.DAL;
 using CommonObjects;
-using Inventory.Business.ExceptionHandling;
-using CommonObjects.Collections;
-using Inventory.Business.Export;
 
 namespace Inventory.Business.API
 {

@@ -16,10 +16,10 @@ namespace Inventory.Business.API
             Equipment.WaitOne(100);
             try{
             InventoryEntities tmpcontext = new InventoryEntities();
-            EquipmentType tmpequiptype = tmpcontext.EquipmentType.Include("EquipmentClassification").Where(e => e.ID ==typeID ).FirstOrDefault();
+            DAL.EquipmentType tmpequiptype = tmpcontext.EquipmentType.Include("EquipmentClassification").Where(e => e.ID ==typeID ).FirstOrDefault();
            string typeclassificationCode =  tmpequiptype.EquipmentClassification.Code + "-"+tmpequiptype.Code +"-";
 
-           Equipment latestCodeEquipment = tmpcontext.Equipment.Where(e => e.Code.Contains(typeclassificationCode)).OrderByDescending(i => i.ID).FirstOrDefault();
+           DAL.Equipment latestCodeEquipment = tmpcontext.Equipment.Where(e => e.Code.Contains(typeclassificationCode)).OrderByDescending(i => i.ID).FirstOrDefault();
            if (latestCodeEquipment == null)
            {
                //is a new type

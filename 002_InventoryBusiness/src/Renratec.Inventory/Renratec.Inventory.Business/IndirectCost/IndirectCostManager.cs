@@ -6,8 +6,6 @@ using Inventory.Business.DomainObjects;
 
 using System.Linq.Expressions;
 using CommonObjects;
-using Inventory.Business.DomainObjects.WorkFlow;
-using CommonObjects.Enums;
 
 namespace Inventory.Business.API
 {

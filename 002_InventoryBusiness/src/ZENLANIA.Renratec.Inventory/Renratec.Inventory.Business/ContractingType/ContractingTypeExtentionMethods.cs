@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Inventory.Business.DomainObjects;
+using CommonObjects;
 
 using Inventory.DAL;
 

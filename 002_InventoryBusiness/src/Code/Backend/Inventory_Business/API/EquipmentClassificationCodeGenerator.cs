@@ -15,7 +15,7 @@ namespace Inventory.Business.API
             try
             {
                 var ctx = new InventoryEntities();
-                EquipmentClassification latest = ctx.EquipmentClassification.OrderByDescending(i => i.ID).FirstOrDefault();
+                DAL.EquipmentClassification latest = ctx.EquipmentClassification.OrderByDescending(i => i.ID).FirstOrDefault();
 
                 if (latest == null)
                     return "01";

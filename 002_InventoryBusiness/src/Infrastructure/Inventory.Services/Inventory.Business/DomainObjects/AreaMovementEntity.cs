@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Inventory.Business.DomainObjects
 {
-    public class AreaMovementEntity
+    public class AreaMovementEntity : MovingBetweenAreas.IAreaMovementEntity
     {
         public AreaMovementEntity()
         {
@@ -17,5 +17,11 @@ namespace Inventory.Business.DomainObjects
         public Area DestinationArea { get; set; }
         public DateTime Date { get; set; }
         public List<AreaMovementMaterial> Materials { get; set; }
+
+        List<MovingBetweenAreas.IAreaMovementMaterial> MovingBetweenAreas.IAreaMovementEntity.Materials
+        {
+            get { return Materials.ConvertAll(m => (MovingBetweenAreas.IAreaMovementMaterial)m); }
+            set { Materials = value.ConvertAll(m => (AreaMovementMaterial)m); }
+        }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Inventory.Business.DomainObjects;
-using Inventory.Business.Administration;
 namespace Inventory.Business.MovingBetweenAreas
 {
     interface IAreaMovementEntity

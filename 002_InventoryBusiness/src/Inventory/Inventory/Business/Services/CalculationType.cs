@@ -1,4 +1,3 @@
-using Inventory.Business.Administration;
 namespace Inventory.Business.Services
 {
     enum CalculationType

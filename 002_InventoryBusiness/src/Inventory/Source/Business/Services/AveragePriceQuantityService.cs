@@ -6,6 +6,8 @@ using Inventory.Business.DomainObjects;
 using Inventory.DAL;
 using System.Linq;
 using CommonObjects;
+using Warehouse = Inventory.DAL.Warehouse;
+using WarehouseMaterial = Inventory.DAL.WarehouseMaterial;
 
 namespace Inventory.Business.Services
 {

@@ -1,0 +1,6 @@
+namespace Inventory.Business.DomainObjects
+{
+    public class MaterialItemGroup
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Inventory.Business.Security
+{
+    public static class ElnolorRoles
+    {
+        public const string Administrators = "Administrators";
+    }
+}

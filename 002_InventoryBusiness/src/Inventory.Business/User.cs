@@ -1,0 +1,6 @@
+namespace Inventory.Business
+{
+    public class User
+    {
+    }
+}
