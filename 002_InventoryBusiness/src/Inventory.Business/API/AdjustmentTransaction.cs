@@ -164,7 +164,7 @@ namespace Inventory.Business.API
             adjustmentDB.CreationDate = adjustment.CreationDate;
             adjustmentDB.Comment = adjustment.Comment;
 
-            if (adjustmentDB.ProjectWarehouse.Warehouse.ID != adjustment.Warehouse)
+            if (adjustmentDB.ProjectWarehouse.ID != adjustment.Warehouse)
             {
 
                 var warehouse = this.inv.ProjectWarehouse.Include("Warehouse.WarehouseStatus")

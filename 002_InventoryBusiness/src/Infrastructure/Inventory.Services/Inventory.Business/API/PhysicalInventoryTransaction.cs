@@ -117,7 +117,7 @@ namespace Inventory.Business.API
             if (inventoryPhysical.PInvStatus.ID == TransactionStatus.Close.GetHashCode()) throw new ArgumentOutOfRangeException("physicalInventory", "Unable to edit closed PhysicalInventory");
             inventoryPhysical.CreationDate = physicalInventory.CreationDate;
             
-            if (physicalInventory.Warehouse != inventoryPhysical.ProjectWarehouse.Warehouse.ID)
+            if (physicalInventory.Warehouse != inventoryPhysical.ProjectWarehouse.ID)
             {
                 var projectWarehouse = inv.ProjectWarehouse.Include("Warehouse.WarehouseStatus").Where(pw => pw.ID == physicalInventory.Warehouse && pw.Warehouse.WarehouseStatus.ID == 2 && pw.Warehouse.TransactionType.Where(t => t.TransactionID == 8).FirstOrDefault() != null).FirstOrDefault();
                 if (projectWarehouse == null) throw new ArgumentOutOfRangeException("physicalInventory.Warehouse");
