@@ -15,7 +15,7 @@ namespace Inventory.Test
     [TestClass()]
     public class AreaMovementTest
     {
-        AreaMovement obj = new AreaMovement();
+        Inventory.Business.API.AreaMovement obj = new Inventory.Business.API.AreaMovement();
 
         InventoryEntities inv = new InventoryEntities();
 
@@ -38,8 +38,8 @@ namespace Inventory.Test
             AreaMovementEntity entity = new AreaMovementEntity()
             {
                 Warehouse = 68,
-                SourceArea = Area.MAIN,
-                DestinationArea = Area.DAMAGED
+                SourceArea = Inventory.Business.DomainObjects.Area.Inventory,
+                DestinationArea = Inventory.Business.DomainObjects.Area.Quarantine
             };
 
             entity.Materials.Add(new AreaMovementMaterial()
@@ -88,7 +88,7 @@ namespace Inventory.Test
         [TestMethod()]
         public void TestConvert()
         {
-            Material material = this.inv.Material.FirstOrDefault();
+            Inventory.DAL.Material material = this.inv.Material.FirstOrDefault();
 
             AreaMovementMaterial actual = this.obj.Convert(material);
 

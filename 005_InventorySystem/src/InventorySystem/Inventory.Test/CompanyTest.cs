@@ -14,7 +14,7 @@ namespace Inventory.Test
     {
         #region Properties
 
-        private int companyID;
+        private static int companyID;
 
         public int CompanyID
         {

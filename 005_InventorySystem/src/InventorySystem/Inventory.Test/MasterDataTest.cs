@@ -13,7 +13,7 @@ namespace Inventory.Test
     {
         #region Properties
 
-        private int countryID;
+        private static int countryID;
 
         public int CountryID
         {
@@ -21,7 +21,7 @@ namespace Inventory.Test
             set { countryID = value; }
         }
 
-        private int cityID;
+        private static int cityID;
 
         public int CityID
         {
@@ -29,7 +29,7 @@ namespace Inventory.Test
             set { cityID = value; }
         }
 
-        private int currencyID;
+        private static int currencyID;
 
         public int CurrencyID
         {
@@ -59,6 +59,7 @@ namespace Inventory.Test
             var entityToDelete = context.Country.Where(i => i.ID == entityID).FirstOrDefault();
             if (entityToDelete != null)
                 context.DeleteObject(entityToDelete);
+            context.SaveChanges();
         }
 
         [TestMethod]
@@ -82,6 +83,7 @@ namespace Inventory.Test
             var entityToDelete = context.City.Where(i => i.ID == entityID).FirstOrDefault();
             if (entityToDelete != null)
                 context.DeleteObject(entityToDelete);
+            context.SaveChanges();
         }
 
         [TestMethod]
@@ -105,6 +107,7 @@ namespace Inventory.Test
             var entityToDelete = context.Currency.Where(i => i.ID == entityID).FirstOrDefault();
             if (entityToDelete != null)
                 context.DeleteObject(entityToDelete);
+            context.SaveChanges();
         }
 
         [TestMethod()]

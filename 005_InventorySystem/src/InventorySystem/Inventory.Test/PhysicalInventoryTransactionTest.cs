@@ -48,14 +48,14 @@ namespace Inventory.Test
             PhysicalInventory transaction1 = new PhysicalInventory()
             {
                 CreationDate = DateTime.Now,
-                Status = TransactionStatus.INPROGRESS,
+                Status = TransactionStatus.Open,
                 Warehouse = 4
             };
 
             transaction1.Items.Add(new PIMaterialItem()
             {
                 Id = 19102,
-                Area = Area.P_INVENTORY,
+                Area = Area.Inventory,
                 Expected = 0,
                 Quantity = 7
             });
@@ -63,7 +63,7 @@ namespace Inventory.Test
             transaction1.Items.Add(new PIMaterialItem()
             {
                 Id = 19101,
-                Area = Area.DAMAGED,
+                Area = Area.Quarantine,
                 Expected = 1,
                 Quantity = 107
             });
@@ -71,7 +71,7 @@ namespace Inventory.Test
             transaction1.Items.Add(new PIMaterialItem()
             {
                 Id = 19100,
-                Area = Area.DISPATCH,
+                Area = Area.OnSite,
                 Expected = 1,
                 Quantity = 5
             });

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using Inventory.Business.API;
 using Inventory.Business.DomainObjects;
@@ -24,7 +25,7 @@ namespace Inventory.Test
         public void TransferTransactionConstructorTest()
         {
             TransferTransaction target = new TransferTransaction();
-            Assert.Inconclusive("TODO: Implement code to verify target");
+            Assert.IsInstanceOfType(target, typeof(BaseTransaction));
         }
 
         /// <summary>
@@ -35,7 +36,7 @@ namespace Inventory.Test
         {
             if (transferId == null)
                 transferId = 12;
-            Transfer transfer = transaction.GetById(transferId.Value);
+            Inventory.Business.DomainObjects.Transfer transfer = transaction.GetById(transferId.Value);
             Assert.IsNotNull(transfer);
             Assert.AreNotEqual(0, transfer.Items.Count);
         }
@@ -48,7 +49,7 @@ namespace Inventory.Test
         {
             if (transferId == null)
                 transferId = 1;
-            Transfer transfer = transaction.GetById(transferId.Value);
+            Inventory.Business.DomainObjects.Transfer transfer = transaction.GetById(transferId.Value);
             transfer.InManualNumber = "UTest In";
             transfer.ReceivedDate = DateTime.Now;
 
@@ -61,7 +62,7 @@ namespace Inventory.Test
         [TestMethod()]
         public void SendTest()
         {
-            Transfer transfer = new Transfer()
+            Inventory.Business.DomainObjects.Transfer transfer = new Inventory.Business.DomainObjects.Transfer()
             {
                 CreateDate = DateTime.Now,
                 Title = "Transfer Test",
@@ -73,7 +74,7 @@ namespace Inventory.Test
             transfer.Items.Add(new TransferMaterialItem()
             {
                 Id = 19102,
-                Area = Area.DAMAGED,
+                Area = Inventory.Business.DomainObjects.Area.Quarantine,
                 Quantity = 10,
                 Cost = 10
             });
@@ -90,12 +91,13 @@ namespace Inventory.Test
         public void TransferMaterialConverterTest()
         {
             TransferTransaction target = new TransferTransaction();
-            Material material = null;
-            TransferMaterialItem expected = null;
+            Inventory.DAL.Material material = new InventoryEntities().Material.Include("WarehouseMaterial").First(m => m.ID == 19102);
             TransferMaterialItem actual;
             actual = target.TransferMaterialConverter(material);
-            Assert.AreEqual(expected, actual);
-            Assert.Inconclusive("Verify the correctness of this test method.");
+            Assert.AreEqual(material.ID, actual.Id);
+            Assert.AreEqual(material.Code, actual.Code);
+            Assert.AreEqual(material.Name, actual.Name);
+            Assert.AreEqual(material.WarehouseMaterial.First().AvgCost, actual.Cost);
         }
 
         [TestMethod()]

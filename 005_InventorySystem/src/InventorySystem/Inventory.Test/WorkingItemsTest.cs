@@ -46,14 +46,15 @@ namespace Inventory.Test
         public void SaveTest()
         {
             WorkingItems target = new WorkingItems();
-            List<WorkingItemSubCategory> wiscList = target.GetWorkingItemSubCategory();
+            List<Inventory.DAL.WorkingItemSubCategory> wiscList = target.GetWorkingItemSubCategory();
             if (wiscList == null || wiscList.Count == 0)
                 return;
             Inventory.Business.DomainObjects.WorkingItem entity = new Inventory.Business.DomainObjects.WorkingItem()
             {
                 Code = wiscList[0].FullCode + "-1201",
                 Name = "test",
-                SubCategoryId = wiscList[0].ID
+                SubCategoryId = wiscList[0].ID,
+                UOMID = 1
             };
 
             bool isSaved = target.Create(entity);

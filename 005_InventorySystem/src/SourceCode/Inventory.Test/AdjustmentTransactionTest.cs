@@ -48,13 +48,13 @@ namespace Inventory.Test
             Adjustment target = new Adjustment
             {
                 CreationDate=DateTime.Now,
-                Status= TransactionStatus.Uncomitted,
+                Status= TransactionStatus.Open,
                 Warehouse=4
             };
 
             target.Items.Add(new AdjMaterialItem()
             {
-                Id = 19100 , Quantity=1, Area=Area.Sandbox
+                Id = 19100 , Quantity=1, Area=Area.OnSite
             });
 
             Assert.IsTrue(transaction.Create(target));

@@ -44,15 +44,15 @@ namespace Inventory.Test
         {
             OpeningBalance target = new OpeningBalance {
                 CreationDate = DateTime.Now,
-                Status=TransactionStatus.Uncomitted,
-                Warehouse=4
+                Status=TransactionStatus.Open,
+                Warehouse=1
             };
 
             
             target.Items.Add(new OBMaterialItem
             {
                 Id = 19102,
-                Area = Area.Warehouse,
+                Area = Area.Inventory,
                 Cost = new Decimal(11, 0, 0, false, 1),
                 Quantity = new Decimal(600 )
             }
@@ -60,7 +60,7 @@ namespace Inventory.Test
             target.Items.Add(new OBMaterialItem
             {
                 Id = 19100,
-                Area = Area.Sandbox,
+                Area = Area.OnSite,
                 Cost = new Decimal(25, 0, 0, false,1),
                 Quantity = new Decimal(202)
             }

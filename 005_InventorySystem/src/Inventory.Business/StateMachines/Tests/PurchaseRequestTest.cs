@@ -47,7 +47,7 @@ namespace Inventory.Business.StateMachines.Tests
             List<Inventory.Business.DomainObjects.Warehouse> warehouseList = LookupFacade.GetWarehouses();
             int warehouseId = warehouseList[1].ID;
 
-            List<Project> projectList = LookupFacade.GetProjects(new ProjectFiltrationOptions { WarehousesID = warehouseId });
+            List<Inventory.Business.DomainObjects.Project> projectList = LookupFacade.GetProjects(new ProjectFiltrationOptions { WarehousesID = warehouseId });
             int ProjectID = projectList[1].ID;
             
             Inventory.Business.API.PurchaseRequest target = new Inventory.Business.API.PurchaseRequest();
@@ -60,7 +60,7 @@ namespace Inventory.Business.StateMachines.Tests
                 DatePlaced = DateTime.Now,
                 Description = "Unit testing description",
                 ProjectWarehouseId = target.GetProjectWarehouseId(warehouseId, ProjectID),
-                PurchaseRequestStatus = PurchaseRequestStatus.Uncommitted
+                PurchaseRequestStatus = PurchaseRequestStatus.Open
             };
             
             target.Save(purchaseRequest);
