@@ -68,7 +68,7 @@ namespace Inventory.Business.API
 
             CreateDataContext();
 
-            var warehouse = Warehouse.GetWarehouses(WarehouseTransactionType.Adjustment, WarehouseStatus.Active, true)
+            var warehouse = Warehouse.GetWarehouses(WarehouseTransactionType.PhysicalInventory, WarehouseStatus.Active, true)
                 .Where(w => w.ID == physicalInventory.Warehouse).FirstOrDefault();
             if (warehouse == null) throw new ArgumentOutOfRangeException("physicalInventory.Warehouse");
             warehouse.WarehouseStatusReference.EntityKey = new System.Data.EntityKey("InventoryEntities.WarehouseStatus", "ID", WarehouseStatus.Suspended.GetHashCode());
