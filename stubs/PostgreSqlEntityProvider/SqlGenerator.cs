@@ -461,10 +461,11 @@ namespace PostgreSqlEntityProvider
             switch (f.Name)
             {
                 case "Concat": return "(" + a[0] + " || " + a[1] + ")";
-                case "Contains": return Match(e, a, "%", "%", "(strpos(" + a[0] + ", " + a[1] + ") > 0)");
-                case "StartsWith": return Match(e, a, "", "%", "(strpos(" + a[0] + ", " + a[1] + ") = 1)");
-                case "EndsWith": return Match(e, a, "%", "", "(right(" + a[0] + ", length(" + a[1] + ")) = " + a[1] + ")");
-                case "IndexOf": return "strpos(" + a[1] + ", " + a[0] + ")";
+                // SQL Server's default collation compares text case-insensitively
+                case "Contains": return Match(e, a, "%", "%", "(strpos(lower(" + a[0] + "), lower(" + a[1] + ")) > 0)");
+                case "StartsWith": return Match(e, a, "", "%", "(strpos(lower(" + a[0] + "), lower(" + a[1] + ")) = 1)");
+                case "EndsWith": return Match(e, a, "%", "", "(lower(right(" + a[0] + ", length(" + a[1] + "))) = lower(" + a[1] + "))");
+                case "IndexOf": return "strpos(lower(" + a[1] + "), lower(" + a[0] + "))";
                 case "Length": return "length(rtrim(" + a[0] + "))";
                 case "Substring": return "substr(" + a[0] + ", CAST(" + a[1] + " AS int4), CAST(" + a[2] + " AS int4))";
                 case "Left": case "Right": return f.Name.ToLowerInvariant() + "(" + a[0] + ", CAST(" + a[1] + " AS int4))";
@@ -520,7 +521,7 @@ namespace PostgreSqlEntityProvider
         {
             var constant = e.Arguments[1] as DbConstantExpression;
             if (constant == null) return fallback;
-            return "(" + a[0] + " LIKE " + Literal(before + PostgreSqlProviderManifest.EscapeLike((string)constant.Value) + after) + " ESCAPE '~')";
+            return "(" + a[0] + " ILIKE " + Literal(before + PostgreSqlProviderManifest.EscapeLike((string)constant.Value) + after) + " ESCAPE '~')";
         }
 
         // Counts unit boundaries crossed between the two arguments, as SQL Server's DATEDIFF does.

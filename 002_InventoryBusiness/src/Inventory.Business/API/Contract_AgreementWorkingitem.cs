@@ -32,10 +32,7 @@ namespace Inventory.Business.API
             }
             finally
             {
-                if (entity.ID <= 0)
-                {
-                    codeGen.Commit();
-                }
+                codeGen.Commit();
             }
         }
 

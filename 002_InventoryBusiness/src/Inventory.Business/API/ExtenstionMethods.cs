@@ -107,6 +107,7 @@ namespace Inventory.Business.API
                 DeliveryTermId = po.DeliveryTerms == null ? 0 : po.DeliveryTerms.Id,
                 CurrencyId = po.Currency == null ? 0 : po.Currency.ID,
                 CreatedDate = po.CreatedDate,
+                Creator = po.Creator,
                 ExchangeRate = po.ExchangeRate == null ? 0 : po.ExchangeRate.Value,
                 WarehouseID = projectWarehouse.Warehouse.ID,
                 ProjectID = projectWarehouse.Project.ID,
