@@ -1,0 +1,83 @@
+using System;
+using System.Linq;
+using System.Threading;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using CommonObjects.Exceptions;
+using Inventory.Business.Services;
+using Inventory.DAL;
+using DO = Inventory.Business.DomainObjects;
+
+namespace Inventory.Test
+{
+    /// <summary>
+    /// The average price and quantity service: a warehouse's quantities and weighted average costs
+    /// </summary>
+    [TestClass]
+    public class AverageCostTest
+    {
+        [TestMethod]
+        public void CalculateThenUpdateWarehouseTest()
+        {
+            TestWarehouse store = TestWarehouse.Stocked();
+            var issued = new QuantityChange { Warehouse = store.WarehouseId };
+            issued.Materials.Add(new MaterialWithQuantityAndArea { Material = 19101, Area = DO.Area.Inventory, Quantity = -10 });
+            var received = new PriceQuantityChange { Warehouse = store.WarehouseId };
+            received.Materials.Add(new MaterialWithQuantityAndAreaAndPrice { Material = 19100, Area = DO.Area.Inventory, Quantity = 50, Price = 4 });
+
+            Assert.IsTrue(AveragePriceQuantityService.CalculateThenUpdateWarehouse(issued, received).Commit());
+
+            // (100 x 2.5 + 50 x 4) / 150
+            WarehouseMaterial cement = store.Stock(19100), steel = store.Stock(19101);
+            Assert.AreEqual(150m, cement.InventoryQuantity);
+            Assert.AreEqual(3m, cement.AvgCost);
+            Assert.AreEqual(30m, steel.InventoryQuantity);
+            Assert.AreEqual(8m, steel.AvgCost);
+            using (var context = new InventoryEntities())
+            {
+                DateTime today = DateTime.Today;
+                WarehouseMaterialHistory history = context.WarehouseMaterialHistory.First(h => h.WarehouseMaterial.ID == cement.ID && h.LastDate == today);
+                Assert.AreEqual(150m, history.Quantity);
+                Assert.AreEqual(3m, history.AvgCost);
+            }
+        }
+
+        [TestMethod]
+        public void RefusedChangeTest()
+        {
+            TestWarehouse store = TestWarehouse.Stocked();
+            var tooMany = new QuantityChange { Warehouse = store.WarehouseId };
+            tooMany.Materials.Add(new MaterialWithQuantityAndArea { Material = 19101, Area = DO.Area.Inventory, Quantity = -41 });
+            Assert.ThrowsException<ArgumentOutOfRangeException>(() => AveragePriceQuantityService.CalculateThenUpdateWarehouse(tooMany));
+
+            // 40 x 8 - 30 x 20 leaves a negative value for the 10 bars left
+            var tooDear = new PriceQuantityChange { Warehouse = store.WarehouseId };
+            tooDear.Materials.Add(new MaterialWithQuantityAndAreaAndPrice { Material = 19101, Area = DO.Area.Inventory, Quantity = -30, Price = 20 });
+            Assert.ThrowsException<AveragePriceException>(() => AveragePriceQuantityService.CalculateThenUpdateWarehouse(tooDear));
+
+            WarehouseMaterial steel = store.Stock(19101);
+            Assert.AreEqual(40m, steel.InventoryQuantity);
+            Assert.AreEqual(8m, steel.AvgCost);
+        }
+
+        [TestMethod]
+        public void RollbackTest()
+        {
+            TestWarehouse store = TestWarehouse.Stocked();
+            var received = new PriceQuantityChange { Warehouse = store.WarehouseId };
+            received.Materials.Add(new MaterialWithQuantityAndAreaAndPrice { Material = 19100, Area = DO.Area.Inventory, Quantity = 50, Price = 4 });
+            AveragePriceQuantityService.CalculateThenUpdateWarehouse(received).Rollback();
+
+            WarehouseMaterial cement = store.Stock(19100);
+            Assert.AreEqual(100m, cement.InventoryQuantity);
+            Assert.AreEqual(2.5m, cement.AvgCost);
+
+            // the warehouse is free again for a change made elsewhere, as by another request of the site
+            bool committed = false;
+            var otherRequest = new Thread(() => committed = AveragePriceQuantityService.CalculateThenUpdateWarehouse(received).Commit()) { IsBackground = true };
+            otherRequest.Start();
+            Assert.IsTrue(otherRequest.Join(TimeSpan.FromSeconds(30)), "the warehouse stays locked");
+            Assert.IsTrue(committed);
+            Assert.AreEqual(150m, store.Stock(19100).InventoryQuantity);
+        }
+    }
+}

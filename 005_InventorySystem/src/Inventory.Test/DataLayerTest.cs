@@ -1,0 +1,103 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data.Metadata.Edm;
+using System.Data.Objects;
+using System.Linq;
+using System.Reflection;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using Inventory.DAL;
+
+namespace Inventory.Test
+{
+    /// <summary>
+    /// The data layer against the database: the model, its mapping and the schema agree
+    /// </summary>
+    [TestClass]
+    public class DataLayerTest
+    {
+        [TestMethod]
+        public void EveryEntitySetTest()
+        {
+            var failed = new List<string>();
+            using (var context = new InventoryEntities())
+            {
+                List<PropertyInfo> sets = typeof(InventoryEntities).GetProperties()
+                    .Where(p => p.PropertyType.IsGenericType && typeof(ObjectQuery).IsAssignableFrom(p.PropertyType)).ToList();
+                EntityContainer container = context.MetadataWorkspace.GetEntityContainer(context.DefaultContainerName, DataSpace.CSpace);
+                CollectionAssert.AreEquivalent(container.BaseEntitySets.OfType<EntitySet>().Select(s => s.Name).ToList(), sets.Select(p => p.Name).ToList());
+
+                foreach (PropertyInfo set in sets)
+                {
+                    try
+                    {
+                        foreach (object row in (IEnumerable)set.GetValue(context, null))
+                            Assert.IsNotNull(row);
+                    }
+                    catch (Exception ex)
+                    {
+                        failed.Add(set.Name + ": " + (ex.InnerException ?? ex).Message);
+                    }
+                }
+            }
+            Assert.AreEqual(0, failed.Count, string.Join(Environment.NewLine, failed.ToArray()));
+        }
+
+        [TestMethod]
+        public void AssociationsTest()
+        {
+            int id;
+            string code = Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (var context = new InventoryEntities())
+            {
+                var warehouse = new Warehouse { Code = code, Name = "Store " + code, CurrentInCode = "26-00000", CurrentOutCode = "26-00000" };
+                warehouse.WarehouseStatus = context.WarehouseStatus.First(s => s.ID == 1);
+                foreach (TransactionType type in context.TransactionType.Where(t => t.TransactionID == 1 || t.TransactionID == 9).ToList())
+                    warehouse.TransactionType.Add(type);
+                warehouse.ProjectWarehouse.Add(new ProjectWarehouse { Project = context.Project.First(p => p.ID == 2) });
+                context.AddToWarehouse(warehouse);
+                context.SaveChanges();
+                id = warehouse.ID;
+            }
+
+            using (var context = new InventoryEntities())
+            {
+                Warehouse warehouse = Read(context, id);
+                Assert.AreEqual("Store " + code, warehouse.Name);
+                Assert.AreEqual(1, warehouse.WarehouseStatus.ID);
+                CollectionAssert.AreEquivalent(new[] { 1, 9 }, warehouse.TransactionType.Select(t => t.TransactionID).ToArray());
+                Assert.AreEqual(2, warehouse.ProjectWarehouse.Single().Project.ID);
+
+                warehouse.Name = "Renamed " + code;
+                warehouse.WarehouseStatus = context.WarehouseStatus.First(s => s.ID == 3);
+                warehouse.TransactionType.Remove(warehouse.TransactionType.First(t => t.TransactionID == 9));
+                context.SaveChanges();
+            }
+
+            using (var context = new InventoryEntities())
+            {
+                Warehouse warehouse = Read(context, id);
+                Assert.AreEqual("Renamed " + code, warehouse.Name);
+                Assert.AreEqual(3, warehouse.WarehouseStatus.ID);
+                CollectionAssert.AreEquivalent(new[] { 1 }, warehouse.TransactionType.Select(t => t.TransactionID).ToArray());
+
+                warehouse.TransactionType.Clear();
+                context.DeleteObject(warehouse.ProjectWarehouse.Single());
+                context.DeleteObject(warehouse);
+                context.SaveChanges();
+            }
+
+            using (var context = new InventoryEntities())
+            {
+                Assert.IsFalse(context.Warehouse.Any(w => w.ID == id));
+                Assert.IsFalse(context.ProjectWarehouse.Any(pw => pw.Warehouse.ID == id));
+                Assert.IsFalse(context.TransactionType.Any(t => t.Warehouse.Any(w => w.ID == id)));
+            }
+        }
+
+        private static Warehouse Read(InventoryEntities context, int id)
+        {
+            return context.Warehouse.Include("WarehouseStatus").Include("TransactionType").Include("ProjectWarehouse.Project").First(w => w.ID == id);
+        }
+    }
+}
