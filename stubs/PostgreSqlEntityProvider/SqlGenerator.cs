@@ -236,6 +236,14 @@ namespace PostgreSqlEntityProvider
                     var names = new List<string>();
                     return Derived("(" + Render(s, names, null, false) + ") " + op + " (" + Render(Rel(binary.Right), new List<string>(), null, false) + ")", s.Row, names);
                 case DbExpressionKind.NewInstance:
+                    var only = ((DbNewInstanceExpression)e).Arguments.Count == 1 ? ((DbNewInstanceExpression)e).Arguments[0] as DbElementExpression : null;
+                    if (only != null)
+                    {
+                        s = Rel(only.Argument);
+                        if (s.Limit != null) s = Seal(s, true);
+                        s.Limit = "1";
+                        return s;
+                    }
                     var elementType = ((CollectionType)e.ResultType.EdmType).TypeUsage;
                     var rows = ((DbNewInstanceExpression)e).Arguments.Select(Value).ToList();
                     if (rows.Count == 0) rows.Add(NullValue(elementType));

@@ -94,5 +94,33 @@ namespace Inventory.Test
             {
             }
         }
+
+        /// <summary>
+        /// The warehouses of a transaction type and a destination, or of a project
+        /// </summary>
+        [TestMethod()]
+        public void GetWarehousesByTypeAndDestinationTest()
+        {
+            DAL.Destination destination;
+            DAL.Project project;
+            DAL.Warehouse active, suspended, otherType;
+            using (InventoryEntities context = new InventoryEntities())
+            {
+                destination = TestRows.Destination(context);
+                project = TestRows.Project(context, destination);
+                active = TestRows.Warehouse(context, WarehouseStatus.Active, project);
+                suspended = TestRows.Warehouse(context, WarehouseStatus.Suspended, project);
+                otherType = TestRows.Warehouse(context, WarehouseStatus.Active, project);
+                otherType.TransactionType.Clear();
+                context.SaveChanges();
+            }
+
+            CollectionAssert.AreEqual(new[] { active, suspended }.OrderBy(w => w.Name).Select(w => w.ID).ToArray(),
+                Inventory.Business.API.Warehouse.GetWarehouses(WarehouseTransactionType.Adjustment, null, destination.ID, true).Select(w => w.ID).ToArray());
+            CollectionAssert.AreEqual(new[] { active.ID },
+                Inventory.Business.API.Warehouse.GetWarehouses(WarehouseTransactionType.Adjustment, WarehouseStatus.Active, destination.ID, true).Select(w => w.ID).ToArray());
+            CollectionAssert.AreEquivalent(new[] { active.ID, suspended.ID, otherType.ID },
+                Inventory.Business.API.Warehouse.GetWarehouses(project.ID).Select(w => w.ID).ToArray());
+        }
     }
 }
