@@ -119,7 +119,7 @@ namespace Inventory.Test
         public void GetByIdTest()
         {
             // a user whose roles name no contract state sees no contract
-            WorkFlowTest.RunAs("storekeeper", () =>
+            TestRows.RunAs("storekeeper", () =>
             {
                 try
                 {

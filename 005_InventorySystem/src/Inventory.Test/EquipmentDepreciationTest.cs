@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using System.Security.Principal;
-using System.Web;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using CommonObjects;
 using Inventory.DAL;
@@ -19,10 +17,10 @@ namespace Inventory.Test
         [TestMethod]
         public void SaveTest()
         {
-            DateTime date = UniqueDate();
+            DateTime date = TestRows.UniqueDate();
             var mine = NewEntry(date, 120.5m);
             new API.EquipmentDepreciationandAmortization().Save(mine);
-            AsUser("storekeeper", () => new API.EquipmentDepreciationandAmortization().Save(NewEntry(date, 7m)));
+            TestRows.RunAs("storekeeper", () => new API.EquipmentDepreciationandAmortization().Save(NewEntry(date, 7m)));
 
             using (var context = new InventoryEntities())
             {
@@ -41,7 +39,7 @@ namespace Inventory.Test
         [TestMethod]
         public void DeleteTest()
         {
-            var entry = NewEntry(UniqueDate(), 10m);
+            var entry = NewEntry(TestRows.UniqueDate(), 10m);
             new API.EquipmentDepreciationandAmortization().Save(entry);
             Assert.AreEqual(10m, new API.EquipmentDepreciationandAmortization().GetById(entry.ID).Depreciation);
 
@@ -55,38 +53,11 @@ namespace Inventory.Test
             return new DO.EquipmentDepreciationandAmortization
             {
                 Date = date,
-                UserID = CurrentUserId(),
+                UserID = TestRows.CurrentUserId(),
                 Electricity = 30m,
                 Water = 4.25m,
                 Depreciation = depreciation
             };
-        }
-
-        // the signed-in user's key, as the membership service gives it to the page
-        private static Guid CurrentUserId()
-        {
-            string name = HttpContext.Current.User.Identity.Name;
-            using (var context = new InventoryEntities())
-                return context.aspnet_Users.First(u => u.UserName == name).UserId;
-        }
-
-        private static DateTime UniqueDate()
-        {
-            return new DateTime(1990, 1, 1).AddDays(new Random(Guid.NewGuid().GetHashCode()).Next(20000));
-        }
-
-        private static void AsUser(string userName, Action action)
-        {
-            IPrincipal signedIn = HttpContext.Current.User;
-            HttpContext.Current.User = new GenericPrincipal(new GenericIdentity(userName, "Forms"), new string[0]);
-            try
-            {
-                action();
-            }
-            finally
-            {
-                HttpContext.Current.User = signedIn;
-            }
         }
     }
 }

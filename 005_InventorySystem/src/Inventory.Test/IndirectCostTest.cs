@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Security.Principal;
-using System.Web;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using CommonObjects;
 using Inventory.DAL;
@@ -55,7 +53,7 @@ namespace Inventory.Test
         public void SaveTest()
         {
             DO.IndirectCostType rent = NewType(), power = NewType();
-            DO.IndirectCost cost = NewCost(UniqueDate(), rent.ID, power.ID);
+            DO.IndirectCost cost = NewCost(TestRows.UniqueDate(), rent.ID, power.ID);
             new API.IndirectCost().Save(cost);
 
             using (var context = new InventoryEntities())
@@ -75,7 +73,7 @@ namespace Inventory.Test
         public void OneEntryADateTest()
         {
             DO.IndirectCostType rent = NewType(), power = NewType();
-            DateTime date = UniqueDate();
+            DateTime date = TestRows.UniqueDate();
             DO.IndirectCost cost = NewCost(date, rent.ID, power.ID);
             new API.IndirectCost().Save(cost);
 
@@ -83,7 +81,7 @@ namespace Inventory.Test
             Assert.AreEqual(cost.ID, new API.IndirectCost().GetByDate(date, cost.UserID).ID);
 
             DO.IndirectCost otherUsers = null;
-            AsUser("storekeeper", () => new API.IndirectCost().Save(otherUsers = NewCost(date, rent.ID, power.ID)));
+            TestRows.RunAs("storekeeper", () => new API.IndirectCost().Save(otherUsers = NewCost(date, rent.ID, power.ID)));
             Assert.AreNotEqual(0, otherUsers.ID);
         }
 
@@ -101,40 +99,13 @@ namespace Inventory.Test
             return new DO.IndirectCost
             {
                 Date = date,
-                UserID = CurrentUserId(),
+                UserID = TestRows.CurrentUserId(),
                 IndirectCostLines = new List<DO.IndirectCostLine>
                 {
                     new DO.IndirectCostLine { IndirectCostTypeID = firstType, Value = 1500m },
                     new DO.IndirectCostLine { IndirectCostTypeID = secondType, Value = 320.75m }
                 }
             };
-        }
-
-        // the signed-in user's key, as the membership service gives it to the page
-        private static Guid CurrentUserId()
-        {
-            string name = HttpContext.Current.User.Identity.Name;
-            using (var context = new InventoryEntities())
-                return context.aspnet_Users.First(u => u.UserName == name).UserId;
-        }
-
-        private static DateTime UniqueDate()
-        {
-            return new DateTime(1990, 1, 1).AddDays(new Random(Guid.NewGuid().GetHashCode()).Next(20000));
-        }
-
-        private static void AsUser(string userName, Action action)
-        {
-            IPrincipal signedIn = HttpContext.Current.User;
-            HttpContext.Current.User = new GenericPrincipal(new GenericIdentity(userName, "Forms"), new string[0]);
-            try
-            {
-                action();
-            }
-            finally
-            {
-                HttpContext.Current.User = signedIn;
-            }
         }
     }
 }

@@ -82,7 +82,7 @@ namespace Inventory.Test
             manager.ProcessFlow(statement, true, "taxes to be checked");
             Assert.AreEqual(WorkFlowState.ProgressBillingStatement_Draft, new ProgressBillingStatment().GetById(statement.ID).State);
 
-            WorkFlowTest.RunAs("storekeeper", () =>
+            TestRows.RunAs("storekeeper", () =>
             {
                 try
                 {

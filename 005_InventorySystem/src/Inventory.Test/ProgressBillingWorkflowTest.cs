@@ -121,7 +121,7 @@ namespace Inventory.Test
             }
 
             // a user whose roles name no progress billing state sees none
-            WorkFlowTest.RunAs("storekeeper", () =>
+            TestRows.RunAs("storekeeper", () =>
             {
                 try
                 {

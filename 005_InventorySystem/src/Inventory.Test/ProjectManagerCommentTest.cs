@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using System.Security.Principal;
-using System.Web;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using CommonObjects;
 using Inventory.DAL;
@@ -19,11 +17,11 @@ namespace Inventory.Test
         [TestMethod]
         public void SaveTest()
         {
-            DateTime date = UniqueDate();
+            DateTime date = TestRows.UniqueDate();
             DO.ProjectManagerComment onFirst = NewComment(date, 1), onSecond = NewComment(date, 2);
             new Manager().Save(onFirst);
             new Manager().Save(onSecond);
-            AsUser("storekeeper", () => new Manager().Save(NewComment(date, 1)));
+            TestRows.RunAs("storekeeper", () => new Manager().Save(NewComment(date, 1)));
 
             using (var context = new InventoryEntities())
             {
@@ -45,7 +43,7 @@ namespace Inventory.Test
         [TestMethod]
         public void DeleteTest()
         {
-            DO.ProjectManagerComment comment = NewComment(UniqueDate(), 2);
+            DO.ProjectManagerComment comment = NewComment(TestRows.UniqueDate(), 2);
             new Manager().Save(comment);
             Assert.AreEqual(comment.Comments, new Manager().GetById(comment.ID).Comments);
 
@@ -60,36 +58,9 @@ namespace Inventory.Test
             {
                 Date = date,
                 ProjectID = projectId,
-                UserID = CurrentUserId(),
+                UserID = TestRows.CurrentUserId(),
                 Comments = "Works on schedule " + Guid.NewGuid().ToString("N")
             };
-        }
-
-        // the signed-in user's key, as the membership service gives it to the page
-        private static Guid CurrentUserId()
-        {
-            string name = HttpContext.Current.User.Identity.Name;
-            using (var context = new InventoryEntities())
-                return context.aspnet_Users.First(u => u.UserName == name).UserId;
-        }
-
-        private static DateTime UniqueDate()
-        {
-            return new DateTime(1990, 1, 1).AddDays(new Random(Guid.NewGuid().GetHashCode()).Next(20000));
-        }
-
-        private static void AsUser(string userName, Action action)
-        {
-            IPrincipal signedIn = HttpContext.Current.User;
-            HttpContext.Current.User = new GenericPrincipal(new GenericIdentity(userName, "Forms"), new string[0]);
-            try
-            {
-                action();
-            }
-            finally
-            {
-                HttpContext.Current.User = signedIn;
-            }
         }
     }
 }

@@ -25,14 +25,12 @@ namespace Inventory.Test
         internal static DAL.ProjectWarehouse NewProjectWarehouse()
         {
             DAL.InventoryEntities context = new DAL.InventoryEntities();
-            string run = Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper();
-            DAL.Project project = new DAL.Project { Code = "T" + run, Name = "Test project " + run, Destination = context.Destination.First(d => d.ID == 1) };
-            DAL.Warehouse warehouse = new DAL.Warehouse { Code = "W" + run, Name = "Store " + run, CurrentInCode = "26-00000", CurrentOutCode = "26-00000", WarehouseStatus = context.WarehouseStatus.First(s => s.ID == 2) };
+            DAL.Project project = TestRows.Project(context, context.Destination.First(d => d.ID == 1));
+            DAL.Warehouse warehouse = TestRows.Warehouse(context, WarehouseStatus.Active, project);
+            warehouse.TransactionType.Clear();
             warehouse.WarehouseMaterial.Add(new DAL.WarehouseMaterial { Material = context.Material.First(m => m.ID == 19101), InventoryQuantity = 40, OnSiteQuantity = 5, AvgCost = 8, ReOrderPoint = 10, ReStockLevel = 60 });
-            DAL.ProjectWarehouse projectWarehouse = new DAL.ProjectWarehouse { Project = project, Warehouse = warehouse };
-            context.AddToProjectWarehouse(projectWarehouse);
             context.SaveChanges();
-            return projectWarehouse;
+            return warehouse.ProjectWarehouse.Single();
         }
 
         /// <summary>
@@ -126,7 +124,7 @@ namespace Inventory.Test
             context.SaveChanges();
             string officer = role.aspnet_Users.First().UserName;
 
-            WorkFlowTest.RunAs(officer, () =>
+            TestRows.RunAs(officer, () =>
             {
                 PurchaseRequestManager manager = new PurchaseRequestManager();
                 Assert.IsTrue(manager.IsUserInStateRoles(officer));
@@ -142,7 +140,7 @@ namespace Inventory.Test
                 {
                 }
             });
-            WorkFlowTest.RunAs("storekeeper", () => Assert.IsFalse(new PurchaseRequestManager().IsUserInStateRoles("storekeeper")));
+            TestRows.RunAs("storekeeper", () => Assert.IsFalse(new PurchaseRequestManager().IsUserInStateRoles("storekeeper")));
 
             try
             {
@@ -171,7 +169,7 @@ namespace Inventory.Test
 
             // a user whose roles name no purchase request state sees none
             options.PageNumber = null;
-            WorkFlowTest.RunAs("storekeeper", () => Assert.AreEqual(0, new PurchaseRequestManager().GetList(options, null, false, out count).Count));
+            TestRows.RunAs("storekeeper", () => Assert.AreEqual(0, new PurchaseRequestManager().GetList(options, null, false, out count).Count));
         }
 
         [TestMethod]

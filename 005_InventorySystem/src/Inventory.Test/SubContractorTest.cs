@@ -106,9 +106,9 @@ namespace Inventory.Test
             // other users see the subcontractors in the states that their roles name
             options.StateID = null;
             string reviewer = WorkFlowTest.NewUserInStates(WorkFlowState.SubContractor_DestinationFinancial);
-            WorkFlowTest.RunAs(reviewer, () =>
+            TestRows.RunAs(reviewer, () =>
                 CollectionAssert.AreEqual(new[] { b.ID }, new SubContractors().GetList(options, "Name", true).Select(s => s.ID).ToArray()));
-            WorkFlowTest.RunAs("storekeeper", () =>
+            TestRows.RunAs("storekeeper", () =>
                 Assert.AreEqual(0, new SubContractors().GetList(options, "Name", true).Count));
         }
     }

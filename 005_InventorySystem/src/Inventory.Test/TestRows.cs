@@ -9,7 +9,7 @@ namespace Inventory.Test
 {
     /// <summary>
     /// The rows that the site's scaffolded pages and its sign-in service would make for a test, each with a new name,
-    /// and a page run by another signed-in user.
+    /// the signed-in user's key, a date of the test's own, and a page run by another signed-in user.
     /// </summary>
     internal static class TestRows
     {
@@ -83,6 +83,21 @@ namespace Inventory.Test
                 warehouse.WarehouseUsers.Add(new WarehouseUsers { aspnet_Users = keeper });
             context.AddToWarehouse(warehouse);
             return warehouse;
+        }
+
+        /// <summary>
+        /// The signed-in user's key, as the membership service gives it to the page
+        /// </summary>
+        public static Guid CurrentUserId()
+        {
+            string name = HttpContext.Current.User.Identity.Name;
+            using (var context = new InventoryEntities())
+                return context.aspnet_Users.First(u => u.UserName == name).UserId;
+        }
+
+        public static DateTime UniqueDate()
+        {
+            return new DateTime(1990, 1, 1).AddDays(new Random(Guid.NewGuid().GetHashCode()).Next(20000));
         }
 
         /// <summary>

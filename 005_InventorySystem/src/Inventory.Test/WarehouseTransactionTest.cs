@@ -91,17 +91,9 @@ namespace Inventory.Test
         {
             using (var context = new InventoryEntities())
             {
-                string code = Guid.NewGuid().ToString("N").Substring(0, 8), codes = DateTime.Now.ToString("yy") + "-00000";
-                var warehouse = new Inventory.DAL.Warehouse { Code = code, Name = "Store " + code, CurrentInCode = codes, CurrentOutCode = codes };
-                int statusId = (int)status;
-                warehouse.WarehouseStatus = context.WarehouseStatus.First(s => s.ID == statusId);
-                foreach (TransactionType type in context.TransactionType.ToList())
-                    warehouse.TransactionType.Add(type);
-                var projectWarehouse = new ProjectWarehouse { Project = context.Project.First(p => p.ID == 1) };
-                warehouse.ProjectWarehouse.Add(projectWarehouse);
-                context.AddToWarehouse(warehouse);
+                var warehouse = TestRows.Warehouse(context, status, context.Project.First(p => p.ID == 1));
                 context.SaveChanges();
-                return new TestWarehouse { WarehouseId = warehouse.ID, ProjectWarehouseId = projectWarehouse.ID };
+                return new TestWarehouse { WarehouseId = warehouse.ID, ProjectWarehouseId = warehouse.ProjectWarehouse.Single().ID };
             }
         }
 

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Security.Principal;
-using System.Web;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using Inventory.Business.API;
 using Inventory.DAL;
@@ -43,14 +41,14 @@ namespace Inventory.Test
         {
             Assert.IsTrue(ProcessWorkFlow.IsUserAuthorizedToView(WorkFlowStateType.SubContractor));
             string reviewer = NewUserInStates(WorkFlowState.Contract_ContractingApproval);
-            RunAs(reviewer, () =>
+            TestRows.RunAs(reviewer, () =>
             {
                 Assert.IsTrue(ProcessWorkFlow.IsUserAuthorizedToView(WorkFlowStateType.Contract));
                 Assert.IsFalse(ProcessWorkFlow.IsUserAuthorizedToView(WorkFlowStateType.SubContractor));
                 Assert.IsTrue(ProcessWorkFlow.IsUserAuthorizedToView(WorkFlowStateType.Contract, "ContractingApproval"));
                 Assert.IsFalse(ProcessWorkFlow.IsUserAuthorizedToView(WorkFlowStateType.Contract, "Draft"));
             });
-            RunAs("storekeeper", () => Assert.IsFalse(ProcessWorkFlow.IsUserAuthorizedToView(WorkFlowStateType.Contract)));
+            TestRows.RunAs("storekeeper", () => Assert.IsFalse(ProcessWorkFlow.IsUserAuthorizedToView(WorkFlowStateType.Contract)));
         }
 
         [TestMethod]
@@ -85,28 +83,10 @@ namespace Inventory.Test
         /// </summary>
         internal static aspnet_Roles NewRole(InventoryEntities context)
         {
-            aspnet_Applications application = context.aspnet_Applications.First(a => a.LoweredApplicationName == "/");
-            string userName = "Reviewer" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            aspnet_Users user = new aspnet_Users { UserId = Guid.NewGuid(), UserName = userName, LoweredUserName = userName.ToLower(), LastActivityDate = DateTime.Now, aspnet_Applications = application };
-            aspnet_Roles role = new aspnet_Roles { RoleId = Guid.NewGuid(), RoleName = "Role of " + userName, LoweredRoleName = ("Role of " + userName).ToLower(), aspnet_Applications = application };
+            aspnet_Users user = TestRows.NewUser(context);
+            aspnet_Roles role = new aspnet_Roles { RoleId = Guid.NewGuid(), RoleName = "Role of " + user.UserName, LoweredRoleName = ("Role of " + user.UserName).ToLower(), aspnet_Applications = user.aspnet_Applications };
             role.aspnet_Users.Add(user);
             return role;
-        }
-
-        /// <summary>
-        /// Runs the action signed in as the given user, then signs testuser in again
-        /// </summary>
-        internal static void RunAs(string userName, Action action)
-        {
-            HttpContext.Current.User = new GenericPrincipal(new GenericIdentity(userName, "Forms"), new string[0]);
-            try
-            {
-                action();
-            }
-            finally
-            {
-                HttpContext.Current.User = new GenericPrincipal(new GenericIdentity(WebHost.UserName, "Forms"), new string[0]);
-            }
         }
     }
 }
