@@ -137,7 +137,8 @@ namespace DynamicDataHelpers.Tests
             {
                 WarehouseStatus status = context.WarehouseStatus.First();
                 statusId = status.ID;
-                context.AddToWarehouse(new Warehouse { Code = code, Name = code, CurrentInCode = "00-00000", CurrentOutCode = "00-00000", WarehouseStatus = status });
+                Warehouse added = new Warehouse { Code = code, Name = code, CurrentInCode = "00-00000", CurrentOutCode = "00-00000", WarehouseStatus = status };
+                context.AddToAreaMovement(new AreaMovement { Date = DateTime.Today, Warehouse = added, SourceArea = context.Area.First(a => a.ID == 2) });
                 context.SaveChanges();
             }
 
@@ -153,6 +154,12 @@ namespace DynamicDataHelpers.Tests
                 Assert.IsTrue(warehouse.WarehouseStatusReference.IsLoaded);
                 Assert.AreEqual(statusId, warehouse.WarehouseStatus.ID);
 
+                // a navigation named unlike its entity type (Area)
+                AreaMovement movement = context.AreaMovement.Include(a => a.SourceArea).First(a => a.Warehouse.Code == code);
+                Assert.IsTrue(movement.SourceAreaReference.IsLoaded);
+                Assert.AreEqual(2, movement.SourceArea.ID);
+
+                context.DeleteObject(movement);
                 context.DeleteObject(warehouse);
                 context.SaveChanges();
             }

@@ -136,6 +136,28 @@ Sys.WebForms.PageRequestManager.getInstance()._updateControls(['tctl00$Main$Upda
             CollectionAssert.AreEqual(new[] { "TestParameters" }, dataSource.Tables);
         }
 
+        // An ImageButton of a GridView row posts its click as "name.x" and "name.y"
+        [TestMethod]
+        public void RewritesImageButtonCoordinates()
+        {
+            const string GridUrl = "http://localhost:3812/Inventory.UI/Pages/Warehouses.aspx";
+            var webTest = new DeclarativeWebTest();
+            var result = new WebTestResult();
+            AddPage(webTest, result, new WebTestRequest(GridUrl), "text/html; charset=utf-8",
+                    @"<html><body><form method=""post""><input type=""image"" name=""ctl00$ContentPlaceHolder1$gvWarehouses$ctl03$ibtnEdit"" src=""edit.png"" /></form></body></html>");
+            var click = new WebTestRequest(GridUrl);
+            var clickBody = new FormPostHttpBody();
+            clickBody.Add("ctl00$ContentPlaceHolder1$gvWarehouses$ctl03$ibtnEdit.x", "9");
+            clickBody.Add("ctl00$ContentPlaceHolder1$gvWarehouses$ctl03$ibtnEdit.y", "7");
+            click.Body = clickBody;
+            AddPage(webTest, result, click, "text/html; charset=utf-8", "<html><body></body></html>");
+
+            new ControlIDShrinker().PostWebTestDynamicParameterDetection(null, new PostWebTestRecordingEventArgs(result, webTest));
+
+            CollectionAssert.AreEqual(new[] { "{{#ibtnEdit}}.x", "{{#ibtnEdit}}.y" }, clickBody.FormPostParameters.Select(p => p.Name).ToArray());
+            Assert.AreEqual("9", clickBody.FormPostParameters[0].Value);
+        }
+
         private static void AddPage(DeclarativeWebTest webTest, WebTestResult result, WebTestRequest request, string contentType, string body)
         {
             webTest.Items.Add(request);

@@ -320,9 +320,9 @@ namespace Inventory.TestRecorderExtensions
                     index--;
                     logger.WriteLine("\t\tTaged as noisy parameter and removed successfully, parameters count is " + body.FormPostParameters.Count);
                 }
-                else if (this.idDictionary.ContainsKey(paramter.Name))
+                else if (this.idDictionary.ContainsKey(formPostParameterName))
                 {
-                    paramter.Name = "{{" + this.idDictionary[paramter.Name] + "}}" + xORy;
+                    paramter.Name = "{{" + this.idDictionary[formPostParameterName] + "}}" + xORy;
                 }
             }
         }

@@ -41,7 +41,7 @@ namespace DynamicDataHelpers.Extensions
                 Type memberType = (member.MemberType == MemberTypes.Property)
                     ? ((PropertyInfo)member).PropertyType
                     : ((FieldInfo)member).FieldType;
-                items.Add(GetEntityNameFromType(memberType));
+                items.Add(name);
                 type = memberType;
             }
             string include = String.Join(".", items.ToArray());
