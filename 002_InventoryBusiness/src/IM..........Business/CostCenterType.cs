@@ -13,16 +13,23 @@ namespace Inventory.Business.API
             DAL.CostCenterType DALEntity = entity.ToDALObject(Context);
 
             CostCenterTypeCodeGenerator costCenterTypeCodeGenerator = new CostCenterTypeCodeGenerator();
-            if (entity.ID <= 0 && string.IsNullOrEmpty(entity.Code))
+            try
             {
-                DALEntity.Code = costCenterTypeCodeGenerator.GetNewCode();
-                Context.AddToCostCenterType(DALEntity);
+                if (entity.ID <= 0 && string.IsNullOrEmpty(entity.Code))
+                {
+                    DALEntity.Code = costCenterTypeCodeGenerator.GetNewCode();
+                    Context.AddToCostCenterType(DALEntity);
+                }
+
+                if (!CheckName(entity.Type, entity.ID))
+                    throw new CommonObjects.ExistNameException(GlobalResource.CostCenterType.CostCenterTypeException);
+
+                Context.SaveChanges();
             }
-
-            if (!CheckName(entity.Type, entity.ID))
-                throw new CommonObjects.ExistNameException(GlobalResource.CostCenterType.CostCenterTypeException);
-
-            Context.SaveChanges();
+            finally
+            {
+                costCenterTypeCodeGenerator.Commit();
+            }
             entity.ID = DALEntity.ID;
         }
 

@@ -19,18 +19,25 @@ namespace Inventory.Business
             var v = ExtenstionMethods.ToDALObject(entity, Context);
             EquipmentTypeCodeGenerator generator = new EquipmentTypeCodeGenerator();
 
-            if (entity.ID <=0 && string.IsNullOrEmpty(entity.Code) )
+            try
             {
-                v.Code = generator.GetNewCode();
-                Context.AddToEquipmentType(v);
-            }
+                if (entity.ID <=0 && string.IsNullOrEmpty(entity.Code) )
+                {
+                    v.Code = generator.GetNewCode();
+                    Context.AddToEquipmentType(v);
+                }
 
 
-            if (!CheckName(entity.Name, entity.ID))
-                throw new ExistNameException(GlobalResource.Equipment.EquipmentTypeNameException);
+                if (!CheckName(entity.Name, entity.ID))
+                    throw new ExistNameException(GlobalResource.Equipment.EquipmentTypeNameException);
             
 
-            Context.SaveChanges();
+                Context.SaveChanges();
+            }
+            finally
+            {
+                generator.Commit();
+            }
 
             entity.ID = v.ID;
         }

@@ -152,6 +152,10 @@ namespace Inventory.Business
                 WorkInssurance = entity.ProgressBilling.Contract.WorkInsurance,
                 TotalNet = entity.TotalNet,
                 TotalWorkValue  = entity.TotalWorkValue,
+                TotalDeductions = entity.TotalDeductions,
+                DownPaymentAmount = entity.DownPaymentsAmount,
+                DownPaymentsPercenetage = entity.DownPaymentsPercentage,
+                PreviousTotalValueDone = entity.PreviousTotalValueDone,
                 
                 State = (WorkFlowState)entity.WorkFlowState.ID
             };

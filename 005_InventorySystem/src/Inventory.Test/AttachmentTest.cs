@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Web;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using CommonObjects;
 using Inventory.Business.DomainObjects;
@@ -27,7 +29,8 @@ namespace Inventory.Test
         }
 
         /// <summary>
-        /// A document attached to contract 1 is listed with the contract's attachments, once however often it is saved, until it is deleted
+        /// A document attached to contract 1 is listed with the contract's attachments, once however often it is saved, until it is
+        /// deleted with its stored file
         /// </summary>
         [TestMethod()]
         public void SaveAndDeleteTest()
@@ -43,10 +46,15 @@ namespace Inventory.Test
             Assert.AreEqual(DateTime.Today, saved.Date);
             Assert.IsFalse(target.GetAttachmentsByTransactionId(1, AttachmentType.purchaseorder).Any(a => a.Name == name));
             Assert.IsFalse(target.GetAttachmentsByTransactionId(2, AttachmentType.contract).Any(a => a.Name == name));
+            Assert.AreEqual(name, new Inventory.Business.API.Attachment().GetById(saved.ID).Name);
 
+            string file = HttpContext.Current.Server.MapPath("~/Attachments/1_" + name);
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, "%PDF");
             Assert.IsTrue(new Inventory.Business.API.Attachment().DeleteAttachmentById(saved.ID));
             using (InventoryEntities context = new InventoryEntities())
                 Assert.IsFalse(context.Attachments.Any(a => a.ID == saved.ID));
+            Assert.IsFalse(File.Exists(file));
         }
 
         /// <summary>

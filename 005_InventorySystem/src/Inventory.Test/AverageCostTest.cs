@@ -79,5 +79,55 @@ namespace Inventory.Test
             Assert.IsTrue(committed);
             Assert.AreEqual(150m, store.Stock(19100).InventoryQuantity);
         }
+
+        /// <summary>
+        /// A price change and a quantity change, each requested to commit then rolled back on a request of its own, leave the
+        /// warehouse as it was and free for the next request
+        /// </summary>
+        [TestMethod]
+        public void RollbackRequestedCommitTest()
+        {
+            TestWarehouse store = TestWarehouse.Stocked();
+            var received = new PriceQuantityChange { Warehouse = store.WarehouseId };
+            received.Materials.Add(new MaterialWithQuantityAndAreaAndPrice { Material = 19100, Area = DO.Area.Inventory, Quantity = 50, Price = 4 });
+            var issued = new QuantityChange { Warehouse = store.WarehouseId };
+            issued.Materials.Add(new MaterialWithQuantityAndArea { Material = 19101, Area = DO.Area.Inventory, Quantity = -10 });
+            Action<ICommitable> requestThenRollback = change =>
+            {
+                Assert.IsTrue(((ITwoStepCommitable)change).CommitRequest());
+                ((ITwoStepCommitable)change).RollbackRequestedCommit();
+            };
+
+            Request.Run(() => requestThenRollback(AveragePriceQuantityService.CalculateThenUpdateWarehouse(received)));
+            Request.Run(() => requestThenRollback(AveragePriceQuantityService.CalculateThenUpdateWarehouse(issued)));
+            WarehouseMaterial cement = store.Stock(19100);
+            Assert.AreEqual(100m, cement.InventoryQuantity);
+            Assert.AreEqual(2.5m, cement.AvgCost);
+            Assert.AreEqual(40m, store.Stock(19101).InventoryQuantity);
+
+            Request.Run(() => Assert.IsTrue(AveragePriceQuantityService.CalculateThenUpdateWarehouse(issued).Commit()));
+            Assert.AreEqual(30m, store.Stock(19101).InventoryQuantity);
+        }
+
+        /// <summary>
+        /// A move by material type puts the materials in the area of their type: steel bars back to the inventory
+        /// </summary>
+        [TestMethod]
+        public void MoveBetweenAreasByMaterialTypeTest()
+        {
+            TestWarehouse store = TestWarehouse.Stocked();
+            var quarantined = new MoveBetweenAreas { Warehouse = store.WarehouseId, Area = DO.Area.Inventory, AreaReceiving = DO.Area.Quarantine };
+            quarantined.Materials.Add(new MaterialWithQuantityAndPrice { Material = 19101, Quantity = 5, Price = 8 });
+            Assert.IsTrue(AveragePriceQuantityService.MoveBetweenAreas(quarantined).Commit());
+
+            var released = new MoveBetweenAreas { Warehouse = store.WarehouseId, Area = DO.Area.Quarantine, AreaReceiving = DO.Area.Inventory };
+            released.Materials.Add(new MaterialWithQuantityAndPrice { Material = 19101, Quantity = 2, Price = 8 });
+            Assert.IsTrue(AveragePriceQuantityService.MoveBetweenAreas(true, released).Commit());
+
+            WarehouseMaterial steel = store.Stock(19101);
+            Assert.AreEqual(37m, steel.InventoryQuantity);
+            Assert.AreEqual(3m, steel.QuarantineQuantity);
+            Assert.AreEqual(0m, steel.OnSiteQuantity);
+        }
     }
 }

@@ -44,6 +44,12 @@ namespace Inventory.Test
             Customization customization = new CustomizationManager().GetById(customizationId.Value);
             Assert.AreEqual(item.ID, customization.Contract_AgreementWorkingItemID);
             Assert.AreEqual(2, customization.WorkingItemID);
+
+            // an edited customization keeps its row
+            customization.WorkingItemID = 1;
+            new CustomizationManager().Save(customization);
+            Assert.AreEqual(1, new CustomizationManager().GetById(customizationId.Value).WorkingItemID);
+            Assert.AreEqual(1, new InventoryEntities().Contract_AgreementWorkingItemCustomization.Count(c => c.Contract_AgreementWorkingItem.ID == item.ID));
         }
 
         [TestMethod]

@@ -13,7 +13,8 @@ namespace Inventory.Test
     public class DestinationTest
     {
         /// <summary>
-        /// An Administrator sees every destination; another user those he works in and those of the users who delegated their work to him
+        /// An Administrator sees every destination; another user those he works in and those of the users who delegated their work to him,
+        /// each once
         /// </summary>
         [TestMethod()]
         public void GetDestinationsForCurrentUserTest()
@@ -26,7 +27,7 @@ namespace Inventory.Test
                 aspnet_Users absent = TestRows.NewUser(context);
                 TestRows.Delegation(context, absent, user);
                 none = TestRows.Destination(context);
-                own = TestRows.Destination(context, user);
+                own = TestRows.Destination(context, user, absent);
                 delegated = TestRows.Destination(context, absent);
                 context.SaveChanges();
             }

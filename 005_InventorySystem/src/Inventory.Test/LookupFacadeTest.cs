@@ -38,6 +38,40 @@ namespace Inventory.Test
         }
 
         /// <summary>
+        /// The active warehouses, with the warehouse already chosen for the transaction whatever its status
+        /// </summary>
+        [TestMethod()]
+        public void GetWarehousesWithChosenWarehouseTest()
+        {
+            DAL.Warehouse active, suspended;
+            using (InventoryEntities context = new InventoryEntities())
+            {
+                active = TestRows.Warehouse(context, WarehouseStatus.Active, null);
+                suspended = TestRows.Warehouse(context, WarehouseStatus.Suspended, TestRows.Project(context, TestRows.Destination(context)));
+                context.SaveChanges();
+            }
+
+            var options = new WarehouseFiltrationOptions { WarehouseStatus = WarehouseStatus.Active, ProjectWarehouseID = suspended.ProjectWarehouse.Single().ID };
+            CollectionAssert.IsSubsetOf(new[] { active.ID, suspended.ID }, LookupFacade.GetWarehouses(options).Select(w => w.ID).ToArray());
+        }
+
+        /// <summary>
+        /// The agreement working items as customized for the catalogue's working items, with their names
+        /// </summary>
+        [TestMethod()]
+        public void GetContractWorkingItemsCustomizationTest()
+        {
+            var item = new Inventory.Business.DomainObjects.Contract_AgreementWorkingItem { Name = TestRows.NewName("Formwork"), UnitofMeasureID = 4 };
+            new Inventory.Business.API.Contract_AgreementWorkingItem().Save(item);
+            new Inventory.Business.API.Contract_AgreementWorkingItemCustomization().Save(
+                new Inventory.Business.DomainObjects.Contract_AgreementWorkingItemCustomization { Contract_AgreementWorkingItemID = item.ID, WorkingItemID = 2 });
+
+            var customization = LookupFacade.GetContractWorkingItemsCustomization().Single(c => c.Contract_AgreementWorkingItemID == item.ID);
+            Assert.AreEqual(item.Name, customization.Contract_AgreementWorkingItemName);
+            Assert.AreEqual(2, customization.WorkingItemID);
+        }
+
+        /// <summary>
         /// The projects of a warehouse, or of a destination, by name
         /// </summary>
         [TestMethod()]

@@ -26,6 +26,10 @@ namespace Inventory.Test
             statement.TaxesPercentage = 1;
             statement.TotalWorkValue = 12000;
             statement.TotalNet = 11880;
+            statement.TotalDeductions = 120;
+            statement.DownPaymentAmount = 1000;
+            statement.DownPaymentsPercenetage = 10;
+            statement.PreviousTotalValueDone = 8000;
             new ProgressBillingStatment().Save(statement);
             return statement;
         }
@@ -49,6 +53,8 @@ namespace Inventory.Test
             Statement approved = new ProgressBillingStatment().GetById(statement.ID);
             Assert.AreEqual(WorkFlowState.ProgressBillingStatement_Approved, approved.State);
             Assert.AreEqual("TR-" + saved.ProgressBillingID, approved.TransactionNumber);
+            CollectionAssert.AreEqual(new decimal?[] { 120, 1000, 10, 8000 },
+                new[] { approved.TotalDeductions, approved.DownPaymentAmount, approved.DownPaymentsPercenetage, approved.PreviousTotalValueDone });
             List<DAL.WorkFlowHistory> history = new DAL.InventoryEntities().WorkFlowHistory.Include("WorkFlowState")
                 .Where(h => h.EntityID == statement.ID && h.WorkFlowHistoryType.ID == 4).OrderBy(h => h.ID).ToList();
             CollectionAssert.AreEqual(new[] { 15, 16, 17, 18, 19 }, history.Select(h => h.WorkFlowState.ID).ToArray());

@@ -27,6 +27,7 @@ namespace Inventory.Test
                 Code = name.Substring(name.Length - 8),
                 Name = name,
                 Area = "New Capital",
+                Fax = "556-PrjOwn",
                 DestinationID = 1,
                 ProjectUsers = new List<ProjectUsers> { new ProjectUsers { UserName = "testuser" }, new ProjectUsers { UserName = "storekeeper" } }
             };
@@ -35,6 +36,7 @@ namespace Inventory.Test
             Inventory.Business.DomainObjects.Project saved = new Inventory.Business.API.Project().GetById(project.ID);
             Assert.AreEqual(name, saved.Name);
             Assert.AreEqual("New Capital", saved.Area);
+            Assert.AreEqual("556-PrjOwn", saved.Fax);
             Assert.AreEqual(1, saved.DestinationID);
             CollectionAssert.AreEquivalent(new[] { "testuser", "storekeeper" }, saved.ProjectUsers.Select(u => u.UserName).ToArray());
 
@@ -46,6 +48,7 @@ namespace Inventory.Test
                 CollectionAssert.AreEqual(new[] { "storekeeper" },
                     context.ProjectUsers.Where(pu => pu.Project.ID == project.ID).Select(pu => pu.aspnet_Users.UserName).ToArray());
                 Assert.AreEqual(1, context.Project.Count(p => p.Name == name));
+                Assert.AreEqual("556-PrjOwn", context.Project.First(p => p.Name == name).Fax);
             }
             Assert.IsNull(new Inventory.Business.API.Project().GetById(int.MaxValue));
         }

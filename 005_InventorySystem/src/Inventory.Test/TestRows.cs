@@ -1,7 +1,9 @@
 using System;
 using System.Linq;
 using System.Security.Principal;
+using System.Threading;
 using System.Web;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
 using Inventory.DAL;
 using WarehouseStatus = Inventory.Business.DomainObjects.WarehouseStatus;
 
@@ -115,6 +117,48 @@ namespace Inventory.Test
             {
                 HttpContext.Current.User = signedIn;
             }
+        }
+    }
+
+    /// <summary>
+    /// A request of the site: the action on a thread of its own with the signed-in user's HTTP context, as ASP.NET serves each request
+    /// </summary>
+    internal class Request
+    {
+        private readonly Thread thread;
+        private Exception error;
+
+        public Request(Action action)
+        {
+            HttpContext site = HttpContext.Current;
+            thread = new Thread(() =>
+            {
+                HttpContext.Current = site;
+                try
+                {
+                    action();
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+            }) { IsBackground = true };
+            thread.Start();
+        }
+
+        /// <summary>
+        /// Waits for the request's end: a request that hangs or throws fails the test
+        /// </summary>
+        public void End()
+        {
+            Assert.IsTrue(thread.Join(TimeSpan.FromSeconds(30)), "the request never ends");
+            if (error != null)
+                throw new AssertFailedException("the request failed: " + error, error);
+        }
+
+        public static void Run(Action action)
+        {
+            new Request(action).End();
         }
     }
 }

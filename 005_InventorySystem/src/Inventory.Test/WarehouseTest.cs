@@ -96,7 +96,7 @@ namespace Inventory.Test
         }
 
         /// <summary>
-        /// The warehouses of a transaction type and a destination, or of a project
+        /// The warehouses of a transaction type and a destination, of a project, or of a project with a status and a transaction type
         /// </summary>
         [TestMethod()]
         public void GetWarehousesByTypeAndDestinationTest()
@@ -121,6 +121,8 @@ namespace Inventory.Test
                 Inventory.Business.API.Warehouse.GetWarehouses(WarehouseTransactionType.Adjustment, WarehouseStatus.Active, destination.ID, true).Select(w => w.ID).ToArray());
             CollectionAssert.AreEquivalent(new[] { active.ID, suspended.ID, otherType.ID },
                 Inventory.Business.API.Warehouse.GetWarehouses(project.ID).Select(w => w.ID).ToArray());
+            CollectionAssert.AreEqual(new[] { active.ID },
+                Inventory.Business.API.Warehouse.GetWarehouses(project.ID, WarehouseStatus.Active, WarehouseTransactionType.Adjustment).Select(w => w.ID).ToArray());
         }
     }
 }

@@ -76,6 +76,36 @@ namespace Inventory.Test
             Assert.AreEqual(90m, sender.Stock(19100).InventoryQuantity);
             Assert.AreEqual(10m, receiver.Stock(19100).InventoryQuantity);
         }
+
+        /// <summary>
+        /// A send or receive refused on one request leaves the warehouse to the next request's transfer
+        /// </summary>
+        [TestMethod]
+        public void TransferAfterRefusalTest()
+        {
+            TestWarehouse sender = TestWarehouse.Stocked();
+            TestWarehouse receiver = TestWarehouse.New(DO.WarehouseStatus.Active);
+            Func<int, decimal, decimal, DO.Transfer> transfer = (material, quantity, cost) =>
+            {
+                var t = new DO.Transfer { CreateDate = DateTime.Now, Title = "Site supply", SendingWarehouse = sender.ProjectWarehouseId, RecievingWarehouse = receiver.ProjectWarehouseId };
+                t.Items.Add(new DO.TransferMaterialItem { Id = material, Area = DO.Area.Inventory, Quantity = quantity, Cost = cost });
+                return t;
+            };
+            Func<DO.Transfer, DO.Transfer> received = sent =>
+            {
+                DO.Transfer t = new TransferTransaction().GetById(sent.Id);
+                t.ReceivedDate = DateTime.Now;
+                return t;
+            };
+            DO.Transfer tooMany = transfer(19101, 41, 8), free = transfer(19100, 5, 0), cement = transfer(19100, 10, 2.5m);
+
+            Request.Run(() => Assert.ThrowsException<ArgumentOutOfRangeException>(() => new TransferTransaction().Send(tooMany)));
+            Request.Run(() => Assert.IsTrue(new TransferTransaction().Send(free) && new TransferTransaction().Send(cement)));
+            Request.Run(() => Assert.ThrowsException<ArgumentOutOfRangeException>(() => new TransferTransaction().Receive(received(free))));
+            Request.Run(() => Assert.IsTrue(new TransferTransaction().Receive(received(cement))));
+            Assert.AreEqual(85m, sender.Stock(19100).InventoryQuantity);
+            Assert.AreEqual(10m, receiver.Stock(19100).InventoryQuantity);
+        }
     }
 
     /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Security.Principal;
 using System.Web;
+using System.Web.Hosting;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 
 namespace Inventory.Test
@@ -28,7 +29,8 @@ namespace Inventory.Test
             AppDomain.CurrentDomain.SetData(".appVPath", "/");
             AppDomain.CurrentDomain.SetData(".appPath", Path.GetDirectoryName(typeof(WebHost).Assembly.Location) + Path.DirectorySeparatorChar);
 
-            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
+            // a request as the host's worker hands it on, whose virtual paths map into the application's folder
+            HttpContext.Current = new HttpContext(new SimpleWorkerRequest("", "", TextWriter.Null));
             HttpContext.Current.User = new GenericPrincipal(new GenericIdentity(UserName, "Forms"), new string[0]);
         }
     }

@@ -44,6 +44,10 @@ namespace Inventory.Business.API
             {
                 CommonObjects.LoggingService.Log(exception);
             }
+            finally
+            {
+                codeGenerator.Commit();
+            }
         }
         /// <summary>
         /// Commit LaborJob object

@@ -120,6 +120,7 @@ namespace Inventory.Business.API
             LockWarehouse();
             try
             {
+                context.Refresh(System.Data.Objects.RefreshMode.StoreWins, warehose);
                 returnedTransactionCode.WarehouseCode = warehose.Code;
                 returnedTransactionCode.Year = DateTime.Now.Year;
 

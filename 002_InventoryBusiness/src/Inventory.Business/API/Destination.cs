@@ -41,9 +41,9 @@ namespace Inventory.Business.API
             {
                 string usersString = ElnolorRoleManager.GetUsersDelegatedThierWorkFor();
 
-                return (from du in context.DestinationUsers.Include("Destination.Company")
-                        where usersString.Contains("{{" + du.aspnet_Users.UserName + "}}")
-                        select du.Destination).OrderBy(d => d.Name);
+                return (from d in context.Destination.Include("Company")
+                        where d.DestinationUsers.Where(du => usersString.Contains("{{" + du.aspnet_Users.UserName + "}}")).FirstOrDefault() != null
+                        select d).OrderBy(d => d.Name);
             }
         }
 

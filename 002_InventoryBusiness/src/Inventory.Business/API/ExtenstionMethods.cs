@@ -492,6 +492,7 @@ namespace Inventory.Business.API
                     DalService.Load(workingItemCustomization.WorkingItem.WorkingItemSubCategoryReference);
                     DalService.Load(workingItemCustomization.WorkingItem.WorkingItemSubCategory.WorkingItemCategoryReference);
                 }
+                DalService.Load(workingItemCustomization.Contract_AgreementWorkingItemReference);
                 domainContractWorkingItemCustomization.Add(
                     new DomainObjects.Contract_AgreementWorkingItemCustomization
                     {
@@ -557,6 +558,7 @@ namespace Inventory.Business.API
                 ID = entity.ID,
                 Code = entity.Code,
                 DestinationID = entity.Destination.ID,
+                Fax = entity.Fax,
                 Phone=entity.Phone
             };
         }

@@ -19,17 +19,24 @@ namespace Inventory.Business.API
         {
             Inventory.DAL.LaborLevel labor = entity.ToDALObject(Context);
             LaborLevelCodeGenerator levelCodeGenerator = new LaborLevelCodeGenerator();
-            if (entity.ID <= 0 && string.IsNullOrEmpty(entity.Code))
+            try
             {
-                labor.Code = levelCodeGenerator.GetNewCode();
-                Context.AddToLaborLevel(labor);
+                if (entity.ID <= 0 && string.IsNullOrEmpty(entity.Code))
+                {
+                    labor.Code = levelCodeGenerator.GetNewCode();
+                    Context.AddToLaborLevel(labor);
+                }
+
+
+                if (!CheckName(entity.Name, entity.ID))
+                    throw new ExistNameException(GlobalResource.LaborLevel.LaborLevelNameException);
+
+                Context.SaveChanges();
             }
-
-
-            if (!CheckName(entity.Name, entity.ID))
-                throw new ExistNameException(GlobalResource.LaborLevel.LaborLevelNameException);
-
-            Context.SaveChanges();
+            finally
+            {
+                levelCodeGenerator.Commit();
+            }
             entity.ID = labor.ID;
         }
 

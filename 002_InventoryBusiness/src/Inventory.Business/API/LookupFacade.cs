@@ -116,6 +116,7 @@ namespace Inventory.Business.API
                 else
                 {
                     var warehouses = Warehouse.GetWarehouses(options.WarehouseTransactionType, options.WarehouseStatus, options.DestinationId, options.LimitByCurrentUser);
+                    context = (InventoryEntities)((System.Data.Objects.ObjectQuery)warehouses).Context;
                     
                     if (options.ProjectWarehouseID.HasValue)
                     {

@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using Inventory.Business.API;
 using Inventory.Business.DomainObjects;
@@ -63,6 +64,29 @@ namespace Inventory.Test
                 Console.WriteLine(string.Format("CommitTest\r\ncode1:\t{0}\r\ncode2:\t{1}"
                     , code1.ToString(), code2.ToString()));
             }
+        }
+
+        /// <summary>
+        /// Two requests asking at once for a code of one warehouse: the second waits for the first and gets the next serial
+        /// </summary>
+        [TestMethod]
+        public void RequestsAtOnceTest()
+        {
+            int warehouseId = TestWarehouse.New(WarehouseStatus.Active).WarehouseId;
+            TransactionCode first = new TransactionCode(), second = new TransactionCode();
+            var firstHasCode = new ManualResetEvent(false);
+            var firstRequest = new Request(() =>
+            {
+                ICommitable code = TransactionCodeGenerator.GetCode(first, TransactionDirection.Out, warehouseId);
+                firstHasCode.Set();
+                Thread.Sleep(1000);
+                Assert.IsTrue(code.Commit());
+            });
+            Assert.IsTrue(firstHasCode.WaitOne(TimeSpan.FromSeconds(30)));
+            var secondRequest = new Request(() => Assert.IsTrue(TransactionCodeGenerator.GetCode(second, TransactionDirection.Out, warehouseId).Commit()));
+            firstRequest.End();
+            secondRequest.End();
+            Assert.AreEqual(first.Serial + 1, second.Serial);
         }
     }
 }

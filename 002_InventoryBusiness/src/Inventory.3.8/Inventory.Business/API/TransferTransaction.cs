@@ -88,7 +88,16 @@ namespace Inventory.Business.API
             dataTransfer.OutFullCode = transfercode.ToString();
             dataTransfer.OutCode = transfercode.Serial;
 
-            ICommitable priceQuantityCommitable = AveragePriceQuantityService.CalculateThenUpdateWarehouse(qc);
+            ICommitable priceQuantityCommitable;
+            try
+            {
+                priceQuantityCommitable = AveragePriceQuantityService.CalculateThenUpdateWarehouse(qc);
+            }
+            catch
+            {
+                transferCodeAdjustment.Rollback();
+                throw;
+            }
 
             ICommitable toCommit = CommitableGrouping.Group((ITwoStepCommitable)priceQuantityCommitable, (ITwoStepCommitable)transferCodeAdjustment);
 
@@ -163,7 +172,16 @@ namespace Inventory.Business.API
             dataTransfer.InFullCode = transfercode.ToString();
             dataTransfer.InCode = transfercode.Serial;
 
-            ICommitable priceQuantityCommitable = AveragePriceQuantityService.CalculateThenUpdateWarehouse(pq);
+            ICommitable priceQuantityCommitable;
+            try
+            {
+                priceQuantityCommitable = AveragePriceQuantityService.CalculateThenUpdateWarehouse(pq);
+            }
+            catch
+            {
+                transferCodeAdjustment.Rollback();
+                throw;
+            }
 
             ICommitable toCommit = CommitableGrouping.Group((ITwoStepCommitable)priceQuantityCommitable, (ITwoStepCommitable)transferCodeAdjustment);
             try

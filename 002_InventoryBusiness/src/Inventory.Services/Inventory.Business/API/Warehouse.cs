@@ -159,7 +159,7 @@ namespace Inventory.Business.API
         public static ObjectQuery<Inventory.DAL.Warehouse> GetWarehouses(int projectId, WarehouseStatus warehouseStatus, WarehouseTransactionType warehouseTransactionType)
         {
             var warehouses = GetWarehouses(warehouseTransactionType, warehouseStatus, true);
-            var filtered = warehouses.Where(wh => wh.Projects.Where(p => p.ID == projectId).Any());
+            var filtered = warehouses.Where(wh => wh.ProjectWarehouse.FirstOrDefault(pw => pw.Project.ID == projectId) != null);
             return (ObjectQuery<Inventory.DAL.Warehouse>)(object)filtered;
         }
 

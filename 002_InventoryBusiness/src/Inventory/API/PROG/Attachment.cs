@@ -24,7 +24,7 @@ namespace Inventory.Business.API
 
         public override Business.DomainObjects.Attachment GetById(int id)
         {
-            var attachment = Context.Attachments.Where(a => a.ID == id).FirstOrDefault();
+            var attachment = Context.Attachments.Include("AttachmentTypes").Where(a => a.ID == id).FirstOrDefault();
 
             if (attachment == null)
             {
@@ -52,7 +52,7 @@ namespace Inventory.Business.API
             if (isDocumentFound == null)
                 return isDocumentDeleted;
 
-            string serverPath = HttpContext.Current.Server.MapPath(string.Format("{0}\\{1}_{2}", isDocumentFound.Path, isDocumentFound.EntityID, isDocumentFound.Name));
+            string serverPath = HttpContext.Current.Server.MapPath(string.Format("{0}/{1}_{2}", isDocumentFound.Path, isDocumentFound.EntityID, isDocumentFound.Name));
 
             bool isExist = System.IO.File.Exists(serverPath);
 

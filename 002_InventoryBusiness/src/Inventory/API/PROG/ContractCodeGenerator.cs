@@ -19,7 +19,7 @@ namespace Inventory.Business.API
 
             
 
-            contractLocker.WaitOne(100);
+            isLocked = contractLocker.WaitOne(100);
             try
             {
                 if (string.IsNullOrEmpty(projectCode))

@@ -89,12 +89,11 @@ namespace Inventory.Business.API
             if (domObject == null)
                 return null;
 
-            Inventory.DAL.Contract_AgreementWorkingItemCustomization dalObject = new Inventory.DAL.Contract_AgreementWorkingItemCustomization()
-            {
-                ID = domObject.ID,
-                Contract_AgreementWorkingItem = context.Contract_AgreementWorkingItem.Where(cawc => cawc.ID == domObject.Contract_AgreementWorkingItemID).FirstOrDefault(),
-                WorkingItem = context.WorkingItem.Where(cawc => cawc.ID == domObject.WorkingItemID).FirstOrDefault()
-            };
+            Inventory.DAL.Contract_AgreementWorkingItemCustomization dalObject = new Inventory.DAL.Contract_AgreementWorkingItemCustomization();
+            if (domObject.ID > 0)
+                dalObject = context.Contract_AgreementWorkingItemCustomization.Where(cawc => cawc.ID == domObject.ID).FirstOrDefault();
+            dalObject.Contract_AgreementWorkingItem = context.Contract_AgreementWorkingItem.Where(cawc => cawc.ID == domObject.Contract_AgreementWorkingItemID).FirstOrDefault();
+            dalObject.WorkingItem = context.WorkingItem.Where(cawc => cawc.ID == domObject.WorkingItemID).FirstOrDefault();
 
             return dalObject;
         }

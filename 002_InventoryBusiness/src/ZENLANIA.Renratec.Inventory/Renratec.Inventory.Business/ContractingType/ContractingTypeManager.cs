@@ -50,6 +50,10 @@ namespace Inventory.Business.API
                     LoggingService.Log(exp);         
                    
                 }
+                finally
+                {
+                    CodeGenerator.Commit();
+                }
            
         }
 

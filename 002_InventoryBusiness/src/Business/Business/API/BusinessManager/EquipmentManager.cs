@@ -28,18 +28,25 @@ namespace Inventory.Business.API
             EquipmentCodeGenerator codegen = new EquipmentCodeGenerator();
             #region Validate conflict
 
-            if (entity.ID <= 0 && string.IsNullOrEmpty(entity.Code))
+            try
             {
-                e.Code = codegen.GetNewCode(entity.EquipmentTypeID);
-                this.Context.AddToEquipment(e);
+                if (entity.ID <= 0 && string.IsNullOrEmpty(entity.Code))
+                {
+                    e.Code = codegen.GetNewCode(entity.EquipmentTypeID);
+                    this.Context.AddToEquipment(e);
+                }
+                if (!CheckChassis(entity.ChassisNumber, entity.ID))
+                    throw new ExistNameException(string.Format(GlobalResource.Equipment.EquipmentException, GlobalResource.Equipment.ChassisNumber));
+                if (!CheckMotor(entity.MotorNumber, entity.ID))
+                    throw new ExistNameException(string.Format(GlobalResource.Equipment.EquipmentException, GlobalResource.Equipment.MotorNumber));
+                if (!CheckTableau(entity.TableauNumber, entity.ID))
+                    throw new ExistNameException(string.Format(GlobalResource.Equipment.EquipmentException, GlobalResource.Equipment.TableauNumber));
+                Context.SaveChanges();
             }
-            if (!CheckChassis(entity.ChassisNumber, entity.ID))
-                throw new ExistNameException(string.Format(GlobalResource.Equipment.EquipmentException, GlobalResource.Equipment.ChassisNumber));
-            if (!CheckMotor(entity.MotorNumber, entity.ID))
-                throw new ExistNameException(string.Format(GlobalResource.Equipment.EquipmentException, GlobalResource.Equipment.MotorNumber));
-            if (!CheckTableau(entity.TableauNumber, entity.ID))
-                throw new ExistNameException(string.Format(GlobalResource.Equipment.EquipmentException, GlobalResource.Equipment.TableauNumber));
-            Context.SaveChanges();
+            finally
+            {
+                codegen.Commit();
+            }
             entity.ID = e.ID;
             #endregion
         }

@@ -17,14 +17,21 @@ namespace Inventory.Business.API
 
             EquipmentClassificationCodeGenerator equipmentClassificationCodeGenerator = new EquipmentClassificationCodeGenerator();
 
-            if (entity.ID <= 0 && string.IsNullOrEmpty(entity.Code))
+            try
             {
-                equipmentClassification.Code = equipmentClassificationCodeGenerator.GetNewCode();
+                if (entity.ID <= 0 && string.IsNullOrEmpty(entity.Code))
+                {
+                    equipmentClassification.Code = equipmentClassificationCodeGenerator.GetNewCode();
 
-                Context.AddToEquipmentClassification(equipmentClassification);
+                    Context.AddToEquipmentClassification(equipmentClassification);
+                }
+                if (!CheckName(entity.Name, entity.ID)) throw new ExistNameException(GlobalResource.Equipment.EquipmentClassificationNameException);
+                Context.SaveChanges();
             }
-            if (!CheckName(entity.Name, entity.ID)) throw new ExistNameException(GlobalResource.Equipment.EquipmentClassificationNameException);
-            Context.SaveChanges();
+            finally
+            {
+                equipmentClassificationCodeGenerator.Commit();
+            }
             entity.ID = equipmentClassification.ID;
 
 

@@ -677,9 +677,7 @@ namespace Inventory.Business.Services
                         case DomainObjects.Area.Inventory:
                         case DomainObjects.Area.OnSite:
                             foreach (var item in entities.Materials)
-                                this.UpdateInventory(item);
-                             foreach (var item in entities.Materials)
-                                this.UpdateOnSite(item);
+                                this.UpdateWarehouseDependOnMaterialType(item);
                             break;
                     }
                 } catch (Exception err)
@@ -1342,19 +1340,21 @@ namespace Inventory.Business.Services
 
         public void RollbackRequestedCommit()
         {
+            //restore from a copy, last change first: restoring records its own changes in RollbackItemList
+            var rollbackItems = Enumerable.Reverse(RollbackItemList).ToList();
             if (ResetPrice)
             {
                 this.setWarehouse(new PriceQuantityChange
                                       {
                                           Warehouse = this.warehouseId,
-                                          Materials = RollbackItemList
-                                      });
+                                          Materials = rollbackItems
+                                      }, false);
             }
             else
             { 
                 //generate the rollback set
                 var rollbackItemList = new List<MaterialWithQuantityAndArea>();
-                RollbackItemList.ForEach(i=>
+                rollbackItems.ForEach(i=>
                     rollbackItemList.Add(new MaterialWithQuantityAndArea
                                              {
                                                  Area = i.Area,
@@ -1365,8 +1365,9 @@ namespace Inventory.Business.Services
                 {
                     Warehouse = this.warehouseId,
                     Materials = rollbackItemList
-                });
+                }, false);
             }
+            this.Commit();
         }
         #endregion ITwoStepCommitable members
 

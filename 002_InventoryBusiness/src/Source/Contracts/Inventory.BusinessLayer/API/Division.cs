@@ -47,6 +47,10 @@ namespace Inventory.Business.API
             {
                 CommonObjects.LoggingService.Log(ex);
             }
+            finally
+            {
+                code.Commit();
+            }
         }
         public override DomainObjects.Division GetById(int id)
         {
