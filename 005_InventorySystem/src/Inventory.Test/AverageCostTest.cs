@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Threading;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using CommonObjects.Exceptions;
 using Inventory.Business.Services;
@@ -72,11 +71,7 @@ namespace Inventory.Test
             Assert.AreEqual(2.5m, cement.AvgCost);
 
             // the warehouse is free again for a change made elsewhere, as by another request of the site
-            bool committed = false;
-            var otherRequest = new Thread(() => committed = AveragePriceQuantityService.CalculateThenUpdateWarehouse(received).Commit()) { IsBackground = true };
-            otherRequest.Start();
-            Assert.IsTrue(otherRequest.Join(TimeSpan.FromSeconds(30)), "the warehouse stays locked");
-            Assert.IsTrue(committed);
+            Request.Run(() => Assert.IsTrue(AveragePriceQuantityService.CalculateThenUpdateWarehouse(received).Commit()));
             Assert.AreEqual(150m, store.Stock(19100).InventoryQuantity);
         }
 
