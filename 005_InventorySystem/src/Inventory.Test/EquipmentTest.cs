@@ -95,6 +95,21 @@ namespace Inventory.Test
                 Assert.AreEqual(1, context.Equipment.Count(e => e.EquipmentType.ID == type.ID));
         }
 
+        [TestMethod]
+        public void DeleteTest()
+        {
+            DO.EquipmentType type = NewEquipmentType();
+            DO.Equipment kept = NewEquipment(type.ID);
+            DO.Equipment deleted = NewEquipment(type.ID);
+            new API.Equipment().Save(kept);
+            new API.Equipment().Save(deleted);
+
+            new API.Equipment().DeleteEquipment(deleted.ID);
+
+            var list = new API.Equipment().GetList(new DO.EquipmentFilterationOptions { EquipmentTypeID = type.ID }, null, false);
+            CollectionAssert.AreEqual(new[] { kept.ID }, list.Select(e => e.ID).ToArray());
+        }
+
         private static DO.EquipmentType NewEquipmentType()
         {
             string name = "Equipment " + Guid.NewGuid().ToString("N");

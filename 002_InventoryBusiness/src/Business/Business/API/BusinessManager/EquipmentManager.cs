@@ -176,7 +176,10 @@ namespace Inventory.Business.API
 
         public void DeleteEquipment(int sId)
         {
-            throw new NotImplementedException();
+            Inventory.DAL.Equipment equipment = Context.Equipment.Where(e => e.ID == sId).FirstOrDefault();
+            if (equipment != null)
+                Context.DeleteObject(equipment);
+            Context.SaveChanges();
         }
     }
 }
