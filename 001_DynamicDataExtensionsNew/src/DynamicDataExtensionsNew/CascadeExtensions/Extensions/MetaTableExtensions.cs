@@ -55,8 +55,8 @@ namespace DynamicDataHelpers.Extensions
                     //Customer.Country.CountryID
                     var fkc = sortColumn as MetaForeignKeyColumn;
 
-                    //sort column of the parent table
-                    var colName = fkc.ParentTable.SortColumn;
+                    //sort column of the parent table, or its display column if none is defined
+                    var colName = fkc.ParentTable.SortColumn ?? fkc.ParentTable.DisplayColumn;
 
                     sortExpression = Expression.Lambda(Expression.Property(Expression.Property(row, sortColumn.Name), colName.Name), row);
                 }
