@@ -25,7 +25,7 @@ namespace DynamicDataHelpers.CascadeExtensions
             ChildColumn = Column as MetaForeignKeyColumn;
 
             if (ParentColumn != null)
-                ParentControl = (ICascadingControl)HelperExtansionMethods.GetParentControl<FilterRepeater>(this, ParentColumn.Name);
+                ParentControl = (ICascadingControl)HelperExtansionMethods.GetParentControl<CascadingFilterTemplate>(this, ParentColumn.Name);
 
             base.OnInit(e);
         }
