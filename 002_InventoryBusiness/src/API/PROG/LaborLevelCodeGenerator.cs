@@ -14,7 +14,7 @@ namespace Inventory.Business.API
         bool isLocked = false;
         public string GetNewCode()
         {
-            isLocked = laborLevel.WaitOne(100);
+            isLocked = laborLevel.WaitOne();
             try
             {
                 InventoryEntities context = new InventoryEntities();
