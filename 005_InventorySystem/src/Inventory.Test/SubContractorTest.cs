@@ -99,6 +99,7 @@ namespace Inventory.Test
 
             List<SubContractor> list = new SubContractors().GetList(options, "Name", true);
             CollectionAssert.AreEqual(new[] { b.ID, a.ID }, list.Select(s => s.ID).ToArray());
+            Assert.AreEqual(2, new SubContractors().GetList(new SubContractorFilterationOptions { Name = name }, "Name", true).Count);
 
             options.StateID = (int)WorkFlowState.SubContractor_Draft;
             CollectionAssert.AreEqual(new[] { a.ID }, new SubContractors().GetList(options, "Name", true).Select(s => s.ID).ToArray());

@@ -95,11 +95,11 @@ namespace Inventory.Business.API
 
             #region Apply Mapping
 
-            if (options.Apply ?? true)
+            if (options.Apply ?? false)
                 list = list.Where(s => s.Apply == options.Apply);
-            if (options.Supply ?? true)
+            if (options.Supply ?? false)
                 list = list.Where(s => s.Supply == options.Supply);
-            if(options.ApplyAndSupply??true)
+            if(options.ApplyAndSupply??false)
                 list = list.Where(s => s.SupplyAndApply == options.ApplyAndSupply);
             #endregion
 
