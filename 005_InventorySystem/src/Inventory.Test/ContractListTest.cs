@@ -57,6 +57,9 @@ namespace Inventory.Test
             int[] all = new Inventory.Business.API.Contract().GetList(null, null, false, out count).Select(c => c.ID).ToArray();
             CollectionAssert.IsSubsetOf(new[] { 1, 2, draft.ID, approved.ID, elsewhere.ID }, all);
             Assert.AreEqual(all.Length, count);
+            var placed = new ContractFilterationOptions { DatePlacedFrom = DateTime.Today.AddDays(-1), DatePlacedTo = DateTime.Today.AddMonths(7) };
+            CollectionAssert.IsSubsetOf(new[] { draft.ID, approved.ID, elsewhere.ID },
+                new Inventory.Business.API.Contract().GetList(placed, null, false, out count).Select(c => c.ID).ToArray());
 
             TestRows.RunAs(approver.UserName, () =>
                 CollectionAssert.AreEqual(new[] { approved.ID },

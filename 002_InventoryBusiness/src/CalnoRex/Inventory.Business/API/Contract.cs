@@ -41,6 +41,7 @@ namespace Inventory.Business.API
             catch (Exception ex)
             {
                 LoggingService.Log(ex);
+                throw;
             }
             finally
             {
@@ -124,13 +125,13 @@ namespace Inventory.Business.API
             {
 
                 DateTime datePlacedFrom = options.DatePlacedFrom.Value.Date;
-                iquery = iquery.Where(c => c.StartDate == datePlacedFrom);
+                iquery = iquery.Where(c => c.StartDate >= datePlacedFrom);
             }
 
             if (options.DatePlacedTo != null)
             {
                 DateTime datePlacedTo = (DateTime)options.DatePlacedTo.Value.Date;
-                iquery = iquery.Where(c => c.EndDate == datePlacedTo);
+                iquery = iquery.Where(c => c.EndDate <= datePlacedTo);
             }
 
             if (options.ContractNo != null)
