@@ -11,7 +11,7 @@ namespace Inventory.Business.API
         static System.Threading.Mutex equipmentClassification = new System.Threading.Mutex(); 
         public string GetNewCode()
         {
-            isLocked = equipmentClassification.WaitOne(100);
+            isLocked = equipmentClassification.WaitOne();
             try
             {
                 var ctx = new InventoryEntities();
