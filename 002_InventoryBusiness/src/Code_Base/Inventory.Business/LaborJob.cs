@@ -43,6 +43,7 @@ namespace Inventory.Business.API
             catch (Exception exception)
             {
                 CommonObjects.LoggingService.Log(exception);
+                throw;
             }
             finally
             {
