@@ -13,7 +13,7 @@ namespace Inventory.Business.API
         private static Mutex contractLocker = new Mutex();
         public string GetCode(string Code)
         {
-            isLocked = contractLocker.WaitOne(100);
+            isLocked = contractLocker.WaitOne();
             try
             {
 
