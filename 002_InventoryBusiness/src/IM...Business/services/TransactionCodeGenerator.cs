@@ -165,10 +165,16 @@ namespace Inventory.Business.API
 
         void LockWarehouse()
         {
-            if (warehouseLockers.FirstOrDefault(m => m.Key == warehouseId).Value == null)
-                warehouseLockers.Add(warehouseId, new Mutex());
+            Mutex locker;
+            lock (warehouseLockers)
+            {
+                if (warehouseLockers.FirstOrDefault(m => m.Key == warehouseId).Value == null)
+                    warehouseLockers.Add(warehouseId, new Mutex());
 
-            warehouseLockers[warehouseId].WaitOne();
+                locker = warehouseLockers[warehouseId];
+            }
+
+            locker.WaitOne();
             isLocked = true;
         }
 
