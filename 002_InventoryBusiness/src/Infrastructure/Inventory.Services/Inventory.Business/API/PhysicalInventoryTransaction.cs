@@ -40,10 +40,12 @@ namespace Inventory.Business.API
                 });
 
             var commitable = AveragePriceQuantityService.SetWarehouse(quantityChange);
+            var saved = false;
 
             try
             {
                 inv.SaveChanges();
+                saved = true;
                 if (!commitable.Commit())
                 {
                     adp.PInvStatusReference.EntityKey = new System.Data.EntityKey("InventoryEntities.PInvStatus", "ID", TransactionStatus.Open.GetHashCode());
@@ -57,6 +59,12 @@ namespace Inventory.Business.API
             {
                 LoggingService.Log(x);
                 commitable.Rollback();
+                if (saved)
+                {
+                    adp.PInvStatusReference.EntityKey = new System.Data.EntityKey("InventoryEntities.PInvStatus", "ID", TransactionStatus.Open.GetHashCode());
+                    adp.ProjectWarehouse.Warehouse.WarehouseStatusReference.EntityKey = new System.Data.EntityKey("InventoryEntities.WarehouseStatus", "ID", WarehouseStatus.Suspended.GetHashCode());
+                    inv.SaveChanges();
+                }
                 return false;
             }
         }
@@ -100,6 +108,7 @@ namespace Inventory.Business.API
             inv.AddToPhysicalInventory(inventoryPhysical);
             inv.SaveChanges();
             physicalInventory.Id = inventoryPhysical.ID;
+            physicalInventory.Warehouse = projectWarehouseId;
             return true;
         }
 
