@@ -101,9 +101,11 @@ namespace Inventory.Business.API
 
             ICommitable toCommit = CommitableGrouping.Group((ITwoStepCommitable)priceQuantityCommitable, (ITwoStepCommitable)transferCodeAdjustment);
 
+            bool transferSaved = false;
             try
             {
                 inv.SaveChanges();
+                transferSaved = true;
 
                 if (toCommit.Commit() == false)
                 {
@@ -121,6 +123,11 @@ namespace Inventory.Business.API
             {
                 Common.LoggingService.Log(e);
                 toCommit.Rollback();
+                if (transferSaved && dataTransfer.EntityState != EntityState.Deleted)
+                {
+                    inv.DeleteObject(dataTransfer);
+                    inv.SaveChanges();
+                }
 
                 return false;
             }
@@ -184,9 +191,11 @@ namespace Inventory.Business.API
             }
 
             ICommitable toCommit = CommitableGrouping.Group((ITwoStepCommitable)priceQuantityCommitable, (ITwoStepCommitable)transferCodeAdjustment);
+            bool transferSaved = false;
             try
             {
                 inv.SaveChanges();
+                transferSaved = true;
 
                 if (toCommit.Commit() == false)
                 {
@@ -202,6 +211,11 @@ namespace Inventory.Business.API
             {
                 Common.LoggingService.Log(e);
                 toCommit.Rollback();
+                if (transferSaved)
+                {
+                    dataTransfer.TransferStatusReference.EntityKey = new EntityKey("InventoryEntities.TransferStatus", "ID", 1);
+                    inv.SaveChanges();
+                }
 
                 return false;
             }
