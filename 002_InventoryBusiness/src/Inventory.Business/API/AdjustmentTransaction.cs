@@ -66,6 +66,21 @@ namespace Inventory.Business.API
                 {
                     LoggingService.Log(e);
                     service.Rollback();
+                    try
+                    {
+                        adjustmentDB.AdjustmentStatusReference.EntityKey = new EntityKey(
+                        "InventoryEntities.AdjustmentStatus",
+                        "ID", (int)TransactionStatus.Open);
+
+                        adjustmentDB.ProjectWarehouse.Warehouse.WarehouseStatusReference.EntityKey = new EntityKey(
+                        "InventoryEntities.WarehouseStatus",
+                        "ID", (int)WarehouseStatus.Suspended);
+                        inv.SaveChanges();
+                    }
+                    catch (Exception ex)
+                    {
+                        LoggingService.Log(ex);
+                    }
                     return false;
                 }
             }
