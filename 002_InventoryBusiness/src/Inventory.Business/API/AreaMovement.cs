@@ -87,6 +87,8 @@ namespace Inventory.Business.API
             movement.DestinationAreaReference.EntityKey = new EntityKey("InventoryEntities.Area", "ID", (int)entity.DestinationArea);
 
             ICommitable codeCommitable = null;
+            DAL.Warehouse oldWarehouse = movement.Warehouse;
+            string oldCode = movement.Code;
             if (movement.Warehouse.ID != entity.Warehouse)
             {
                 // the movement goes to another warehouse, and takes a code of that warehouse
@@ -112,7 +114,12 @@ namespace Inventory.Business.API
             }
 
             if (codeCommitable != null && !codeCommitable.Commit())
+            {
+                movement.Warehouse = oldWarehouse;
+                movement.Code = oldCode;
+                inv.SaveChanges();
                 return false;
+            }
 
             entity.Code = movement.Code;
             return true;
