@@ -15,7 +15,7 @@ namespace Inventory.Business.API
         /// <returns></returns>
         public string GetNewCode()
         {
-            isLocked = costCenterType.WaitOne(100);
+            isLocked = costCenterType.WaitOne();
             try
             {
                 InventoryEntities context = new InventoryEntities();
