@@ -25,6 +25,7 @@ namespace Inventory.Business.API
             catch (Exception ex)
             {
                 LoggingService.Log(ex);
+                throw;
             }
         }
 
