@@ -20,7 +20,7 @@ namespace Inventory.Business.API
         public string GetNewCode()
         {
             //Request lock.
-            isLocked = equipmentType.WaitOne(100);
+            isLocked = equipmentType.WaitOne();
 
             //Lock acquired.            
             try
