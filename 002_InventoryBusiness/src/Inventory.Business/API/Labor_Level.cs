@@ -21,9 +21,10 @@ namespace Inventory.Business.API
             LaborLevelCodeGenerator levelCodeGenerator = new LaborLevelCodeGenerator();
             try
             {
-                if (entity.ID <= 0 && string.IsNullOrEmpty(entity.Code))
+                if (entity.ID <= 0)
                 {
-                    labor.Code = levelCodeGenerator.GetNewCode();
+                    if (string.IsNullOrEmpty(entity.Code))
+                        labor.Code = levelCodeGenerator.GetNewCode();
                     Context.AddToLaborLevel(labor);
                 }
 
