@@ -38,21 +38,29 @@ namespace Inventory.Test
         }
 
         /// <summary>
-        /// The active warehouses, with the warehouse already chosen for the transaction whatever its status
+        /// The active warehouses, with the warehouse already chosen for the transaction whatever its status, or the warehouse
+        /// of the physical inventory
         /// </summary>
         [TestMethod()]
         public void GetWarehousesWithChosenWarehouseTest()
         {
-            DAL.Warehouse active, suspended;
+            DAL.Warehouse active, suspended, counted;
+            DAL.PhysicalInventory count;
             using (InventoryEntities context = new InventoryEntities())
             {
                 active = TestRows.Warehouse(context, WarehouseStatus.Active, null);
                 suspended = TestRows.Warehouse(context, WarehouseStatus.Suspended, TestRows.Project(context, TestRows.Destination(context)));
+                counted = TestRows.Warehouse(context, WarehouseStatus.Suspended, TestRows.Project(context, TestRows.Destination(context)));
+                count = new DAL.PhysicalInventory { CreationDate = System.DateTime.Now, ProjectWarehouse = counted.ProjectWarehouse.Single() };
+                context.AddToPhysicalInventory(count);
                 context.SaveChanges();
             }
 
             var options = new WarehouseFiltrationOptions { WarehouseStatus = WarehouseStatus.Active, ProjectWarehouseID = suspended.ProjectWarehouse.Single().ID };
             CollectionAssert.IsSubsetOf(new[] { active.ID, suspended.ID }, LookupFacade.GetWarehouses(options).Select(w => w.ID).ToArray());
+            int[] ids = LookupFacade.GetWarehouses(new WarehouseFiltrationOptions { WarehouseStatus = WarehouseStatus.Active, PhysicalInventoryID = count.ID }).Select(w => w.ID).ToArray();
+            CollectionAssert.IsSubsetOf(new[] { active.ID, counted.ID }, ids);
+            CollectionAssert.DoesNotContain(ids, suspended.ID);
         }
 
         /// <summary>

@@ -13,14 +13,11 @@ namespace Inventory.Business.API
 {
     public static class LookupFacade
     {
-        static InventoryEntities _InventoryContext;
         public static InventoryEntities InventoryContext
         {
             get
             {
-                if(_InventoryContext == null)
-                    _InventoryContext = new InventoryEntities();
-                return _InventoryContext;
+                return new InventoryEntities();
             }
         }
 
@@ -127,7 +124,7 @@ namespace Inventory.Business.API
                     if (options.PhysicalInventoryID.HasValue)
                     {
                         var physicalInventoryId = options.PhysicalInventoryID.Value;
-                        warehouses.Union(context.Warehouse.Include("ProjectWarehouse.Project.Destination").Where(w => w.ProjectWarehouse.Where(pw => pw.Project == null) != null).Where(w => w.ProjectWarehouse.Where(pw => pw.PhysicalInventory.Where(pi => pi.ID == physicalInventoryId) != null).FirstOrDefault() != null));
+                        warehouses = warehouses.Union(context.Warehouse.Where(w => w.ProjectWarehouse.Where(pw => pw.PhysicalInventory.Where(pi => pi.ID == physicalInventoryId).FirstOrDefault() != null).FirstOrDefault() != null));
                     }
 
                     outPut = warehouses.OrderBy(w => w.Name).ToList().ToDomainObjects();
