@@ -48,6 +48,12 @@ namespace Inventory.Business.API
                 _openingBalance.ProjectWarehouse = projectWarehouse;
             }
 
+            foreach (OBMaterialItem item in openingBalance.Items)
+            {
+                if (inv.Material.Where(m => m.ID == item.Id).FirstOrDefault() == null)
+                    throw new ArgumentOutOfRangeException("openingBalance.Material");
+            }
+
             _openingBalance.OpeningBalanceMaterials.Clear();
             inv.SaveChanges();
 
