@@ -53,6 +53,16 @@ namespace Inventory.Business.API
                 {
                     LoggingService.Log(ex);
                     pqService.Rollback();
+                    try
+                    {
+                        ExistopeningBalance.OBStatusReference.EntityKey = new System.Data.EntityKey("InventoryEntities.OBStatus", "ID", (int)TransactionStatus.Open);
+                        ExistopeningBalance.ProjectWarehouse.Warehouse.WarehouseStatusReference.EntityKey = new System.Data.EntityKey("InventoryEntities.WarehouseStatus", "ID", (int)WarehouseStatus.New);
+                        inv.SaveChanges();
+                    }
+                    catch (Exception restoreEx)
+                    {
+                        LoggingService.Log(restoreEx);
+                    }
                     return false;
                 }
             }
