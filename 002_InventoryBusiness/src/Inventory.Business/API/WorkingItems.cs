@@ -277,6 +277,7 @@ namespace Inventory.Business.API
             {
                 string info = string.Join(InventoryResources.Separator,
                        (from str in duplicateValues select "\"" + str.Message + "\"").ToArray<string>());
+                Entities.Detach(xWorkItem);
                 throw new ElnolorException(string.Format(InventoryResources.DuplicateErrorMessage, info));
             }
             //Save changes in database object 
