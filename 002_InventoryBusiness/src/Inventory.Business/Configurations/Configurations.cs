@@ -7,6 +7,7 @@ namespace Inventory.Business.Configurations
     {
         private static int? _ApprovalWindowStart, _ApprovalWindowLength;
         private static bool? _IsWithinTheApprovalWindow;
+        private static DateTime? _ApprovalWindowDate;
 
         public static bool IsOman
         {
@@ -85,12 +86,19 @@ namespace Inventory.Business.Configurations
         {
             get
             {
-                if (_IsWithinTheApprovalWindow.HasValue)
+                if (_IsWithinTheApprovalWindow.HasValue && _ApprovalWindowDate == DateTime.Today)
                     return _IsWithinTheApprovalWindow.Value;
+                _IsWithinTheApprovalWindow = null;
+                _ApprovalWindowDate = DateTime.Today;
 
                 if (ApprovalWindowStart.HasValue && ApprovalWindowLength.HasValue)
                 {
                     DateTime windowStart = DateTime.Today.AddDays(ApprovalWindowStart.Value - DateTime.Today.Day), windowEnd = windowStart.AddDays(ApprovalWindowLength.Value);
+                    if (windowStart > DateTime.Today)
+                    {
+                        windowStart = windowStart.AddMonths(-1);
+                        windowEnd = windowStart.AddDays(ApprovalWindowLength.Value);
+                    }
                     _IsWithinTheApprovalWindow = windowStart <= DateTime.Today && DateTime.Today <= windowEnd;
                 }
                 else
