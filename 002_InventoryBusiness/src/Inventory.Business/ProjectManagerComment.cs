@@ -27,6 +27,7 @@ namespace Inventory.Business
             catch (Exception ex)
             {
                 LoggingService.Log(ex);
+                throw;
             }
         }
 
