@@ -19,7 +19,7 @@ namespace Inventory.Business.API
 
             
 
-            isLocked = contractLocker.WaitOne(100);
+            isLocked = contractLocker.WaitOne();
             try
             {
                 if (string.IsNullOrEmpty(projectCode))
