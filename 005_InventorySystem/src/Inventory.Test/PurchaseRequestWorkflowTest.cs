@@ -167,8 +167,13 @@ namespace Inventory.Test
             options.PageNumber = 1;
             CollectionAssert.AreEqual(new[] { ids[0] }, new PurchaseRequestManager().GetList(options, "PurchaseRequestNumber", true, out count).Select(pr => pr.ID).ToArray());
 
-            // a user whose roles name no purchase request state sees none
+            // the project's requests in its warehouse
             options.PageNumber = null;
+            options.WarehouseId = projectWarehouse.Warehouse.ID;
+            new PurchaseRequestManager().GetList(options, null, false, out count);
+            Assert.AreEqual(3, count);
+
+            // a user whose roles name no purchase request state sees none
             TestRows.RunAs("storekeeper", () => Assert.AreEqual(0, new PurchaseRequestManager().GetList(options, null, false, out count).Count));
         }
 

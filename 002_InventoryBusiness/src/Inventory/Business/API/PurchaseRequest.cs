@@ -109,9 +109,11 @@ namespace Inventory.Business.API
                     || (wm.ProjectWarehouse.Warehouse.ProjectWarehouse.FirstOrDefault(pw => pw.Project.Destination.DestinationUsers.FirstOrDefault(du => userString.Contains("{{" + du.aspnet_Users.UserName + "}}")) != null) != null)).AsQueryable();
                 Trace.Write("Where not admin and null everything ended");
             }
-            else if (options.WarehouseId != null && options.ProjectId == null)
+            else if (options.WarehouseId != null)
             {
                 entities = entities.Where(por => por.ProjectWarehouse.Warehouse.ID == options.WarehouseId);
+                if (options.ProjectId != null)
+                    entities = entities.Where(por => por.ProjectWarehouse.Project.ID == options.ProjectId);
                 if (!isAdmin)
                 {
                     entities = entities.Where(wm => (wm.ProjectWarehouse.Project.ProjectUsers.FirstOrDefault(pu => userString.Contains("{{" + pu.aspnet_Users.UserName + "}}")) != null)
@@ -125,10 +127,11 @@ namespace Inventory.Business.API
                 entities = (from por in entities
                             where por.ProjectWarehouse.Project.ID == options.ProjectId
                             select por).AsQueryable();
+                if (!isAdmin)
                 entities = entities.Where(por => (por.ProjectWarehouse.Warehouse.ProjectWarehouse.FirstOrDefault(pw => pw.Project.Destination.DestinationUsers.FirstOrDefault(du => userString.Contains("{{" + du.aspnet_Users.UserName + "}}")) != null) != null)
                     || (por.ProjectWarehouse.Warehouse.WarehouseUsers.FirstOrDefault(wu => userString.Contains("{{" + wu.aspnet_Users.UserName + "}}")) != null));
             }
-            else if (options.StatusID != null)
+            if (options.StatusID != null)
             {
                 if (options.StatusID == 3)
                 {
