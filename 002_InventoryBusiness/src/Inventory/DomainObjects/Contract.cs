@@ -41,6 +41,8 @@ namespace Inventory.Business.DomainObjects
             )
         {
 
+            ContractItems = new List<ContractItem>();
+            ContractPaymentTerms = new List<ContractPaymentTerm>();
             this.iD = iD;
             this.projectID = projectID;
             this.subContractorID = subContractorID;
