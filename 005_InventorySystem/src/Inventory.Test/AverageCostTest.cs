@@ -38,6 +38,14 @@ namespace Inventory.Test
                 Assert.AreEqual(150m, history.Quantity);
                 Assert.AreEqual(3m, history.AvgCost);
             }
+
+            // sand, new to the warehouse, set in two areas at once has one stock row
+            var sand = new QuantityChange { Warehouse = store.WarehouseId };
+            sand.Materials.Add(new MaterialWithQuantityAndArea { Material = 19102, Area = DO.Area.Inventory, Quantity = 5 });
+            sand.Materials.Add(new MaterialWithQuantityAndArea { Material = 19102, Area = DO.Area.Quarantine, Quantity = 3 });
+            Assert.IsTrue(AveragePriceQuantityService.SetWarehouse(sand).Commit());
+            Assert.AreEqual(5m, store.Stock(19102).InventoryQuantity);
+            Assert.AreEqual(3m, store.Stock(19102).QuarantineQuantity);
         }
 
         [TestMethod]
@@ -76,8 +84,8 @@ namespace Inventory.Test
         }
 
         /// <summary>
-        /// A price change and a quantity change, each requested to commit then rolled back on a request of its own, leave the
-        /// warehouse as it was and free for the next request
+        /// A price change, a quantity change and a move to the quarantine, each requested to commit then rolled back on a request
+        /// of its own, leave the warehouse as it was and free for the next request
         /// </summary>
         [TestMethod]
         public void RollbackRequestedCommitTest()
@@ -95,8 +103,12 @@ namespace Inventory.Test
 
             Request.Run(() => requestThenRollback(AveragePriceQuantityService.CalculateThenUpdateWarehouse(received)));
             Request.Run(() => requestThenRollback(AveragePriceQuantityService.CalculateThenUpdateWarehouse(issued)));
+            var quarantined = new MoveBetweenAreas { Warehouse = store.WarehouseId, Area = DO.Area.Inventory, AreaReceiving = DO.Area.Quarantine };
+            quarantined.Materials.Add(new MaterialWithQuantityAndPrice { Material = 19100, Quantity = 10, Price = 4 });
+            Request.Run(() => requestThenRollback(AveragePriceQuantityService.MoveBetweenAreas(quarantined)));
             WarehouseMaterial cement = store.Stock(19100);
             Assert.AreEqual(100m, cement.InventoryQuantity);
+            Assert.AreEqual(0m, cement.QuarantineQuantity);
             Assert.AreEqual(2.5m, cement.AvgCost);
             Assert.AreEqual(40m, store.Stock(19101).InventoryQuantity);
 

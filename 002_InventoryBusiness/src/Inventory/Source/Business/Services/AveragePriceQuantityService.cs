@@ -481,6 +481,7 @@ namespace Inventory.Business.Services
                 throw new ArgumentOutOfRangeException("entities.Warehouse");
 
             this.warehouseId = entities.Warehouse;
+            this.ResetPrice = true;
             if (lockWarehose) this.LockWarehouse();
             try
             {
@@ -605,6 +606,7 @@ namespace Inventory.Business.Services
                     throw new ArgumentOutOfRangeException("entities.Warehouse");
 
                 this.warehouseId = entities.Warehouse;
+                this.ResetPrice = true;
                 if (lockWarehose) this.LockWarehouse();
                 try
                 {
@@ -721,9 +723,16 @@ namespace Inventory.Business.Services
 
         private void LockWarehouse()
         {
-            if (warehouseLockers.FirstOrDefault(m => m.Key == warehouseId).Value == null)
-                warehouseLockers.Add(warehouseId, new Mutex());
-            warehouseLockers[warehouseId].WaitOne();
+            Mutex mutex;
+            lock (warehouseLockers)
+            {
+                if (!warehouseLockers.TryGetValue(warehouseId, out mutex))
+                {
+                    mutex = new Mutex();
+                    warehouseLockers.Add(warehouseId, mutex);
+                }
+            }
+            mutex.WaitOne();
             this.isLocked = true;
         }
 
@@ -753,6 +762,14 @@ namespace Inventory.Business.Services
             var warehouseMaterial =
                 context.WarehouseMaterial.Include("Material").Where(
                     wm => (wm.Warehouse.ID == warehouseId) && (wm.Material.ID == materialId)).FirstOrDefault();
+            if (warehouseMaterial != null) return warehouseMaterial;
+
+            warehouseMaterial = context.ObjectStateManager
+                .GetObjectStateEntries(System.Data.EntityState.Added)
+                .Select(e => e.Entity).OfType<WarehouseMaterial>()
+                .FirstOrDefault(wm => wm.MaterialReference.EntityKey != null && wm.WarehouseReference.EntityKey != null
+                    && Equals(wm.MaterialReference.EntityKey.EntityKeyValues[0].Value, materialId)
+                    && Equals(wm.WarehouseReference.EntityKey.EntityKeyValues[0].Value, warehouseId));
             if (warehouseMaterial != null) return warehouseMaterial;
 
             warehouseMaterial = new WarehouseMaterial();
@@ -1344,11 +1361,29 @@ namespace Inventory.Business.Services
             var rollbackItems = Enumerable.Reverse(RollbackItemList).ToList();
             if (ResetPrice)
             {
-                this.setWarehouse(new PriceQuantityChange
-                                      {
-                                          Warehouse = this.warehouseId,
-                                          Materials = rollbackItems
-                                      }, false);
+                var quantityItems = rollbackItems
+                    .Where(i => i.Area == DomainObjects.Area.Inspection || i.Area == DomainObjects.Area.Quarantine)
+                    .Select(i => new MaterialWithQuantityAndArea
+                                     {
+                                         Area = i.Area,
+                                         Material = i.Material,
+                                         Quantity = i.Quantity
+                                     }).ToList();
+                var priceItems = rollbackItems
+                    .Where(i => i.Area != DomainObjects.Area.Inspection && i.Area != DomainObjects.Area.Quarantine)
+                    .ToList();
+                if (quantityItems.Count > 0)
+                    this.setWarehouse(new QuantityChange
+                                          {
+                                              Warehouse = this.warehouseId,
+                                              Materials = quantityItems
+                                          }, false);
+                if (priceItems.Count > 0)
+                    this.setWarehouse(new PriceQuantityChange
+                                          {
+                                              Warehouse = this.warehouseId,
+                                              Materials = priceItems
+                                          }, false);
             }
             else
             { 
