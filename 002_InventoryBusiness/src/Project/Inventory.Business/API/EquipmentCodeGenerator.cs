@@ -13,7 +13,7 @@ namespace Inventory.Business.API
         private static Mutex Equipment = new Mutex();
         public string GetNewCode(int typeID)
         {
-            isLocked = Equipment.WaitOne(100);
+            isLocked = Equipment.WaitOne();
             try{
             InventoryEntities tmpcontext = new InventoryEntities();
             DAL.EquipmentType tmpequiptype = tmpcontext.EquipmentType.Include("EquipmentClassification").Where(e => e.ID ==typeID ).FirstOrDefault();
