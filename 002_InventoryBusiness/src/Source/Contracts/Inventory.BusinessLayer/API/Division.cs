@@ -46,6 +46,7 @@ namespace Inventory.Business.API
             catch (Exception ex)
             {
                 CommonObjects.LoggingService.Log(ex);
+                throw;
             }
             finally
             {
