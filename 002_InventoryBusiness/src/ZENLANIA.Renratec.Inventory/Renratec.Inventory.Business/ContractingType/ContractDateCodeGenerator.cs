@@ -12,7 +12,7 @@ namespace Inventory.Business.API
         public string GetCode(string Code)
         {
             //prevent the lock indifinitely
-            contractLocker.WaitOne(100);
+            isLocked = contractLocker.WaitOne(100);
             try
             {
                 int Cd = Convert.ToInt32(Code) + 1;
