@@ -49,6 +49,7 @@ namespace Inventory.Business.API
                 {
                     LoggingService.Log(exp);         
                    
+                    throw;
                 }
                 finally
                 {
