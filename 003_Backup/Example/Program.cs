@@ -63,25 +63,12 @@ namespace Inventory.TestRecorderExtensions.Example
                     dataSource.AccessMethod, String.Join(", ", dataSource.Tables)));
         }
 
-        // The plug-in writes its log to a Windows path, which here is a file of that name in the current
-        // directory: run it in a temporary directory and remove that afterwards.
+        // The plug-in writes its log to log.txt in the temporary folder.
         private static void RunPlugin(PostWebTestRecordingEventArgs e)
         {
-            var previousDirectory = Environment.CurrentDirectory;
-            var workingDirectory = Path.Combine(Path.GetTempPath(), "ControlIDShrinker-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(workingDirectory);
-            try
-            {
-                Environment.CurrentDirectory = workingDirectory;
-                new ControlIDShrinker().PostWebTestDynamicParameterDetection(null, e);
-                var log = Directory.GetFiles(workingDirectory).Single();
-                Console.WriteLine("The plug-in logged " + File.ReadAllLines(log).Length + " lines to the file \"" + Path.GetFileName(log) + "\" in a temporary directory");
-            }
-            finally
-            {
-                Environment.CurrentDirectory = previousDirectory;
-                Directory.Delete(workingDirectory, true);
-            }
+            new ControlIDShrinker().PostWebTestDynamicParameterDetection(null, e);
+            var log = Path.Combine(Path.GetTempPath(), "log.txt");
+            Console.WriteLine("The plug-in logged " + File.ReadAllLines(log).Length + " lines to " + log);
         }
 
         // Each form-post parameter of the request with its recorded "name = value".

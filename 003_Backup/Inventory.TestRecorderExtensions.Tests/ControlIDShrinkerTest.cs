@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Linq;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using Microsoft.VisualStudio.TestTools.WebTesting;
@@ -38,15 +36,13 @@ Sys.WebForms.PageRequestManager.getInstance()._updateControls(['tctl00$Main$Upda
 <input type=""hidden"" name=""__SCROLLPOSITIONY"" id=""__SCROLLPOSITIONY"" value=""0"" />
 </form></body></html>";
 
-        private string previousDirectory;
-        private string workingDirectory;
         private PostWebTestRecordingEventArgs recording;
         #endregion
 
         #region Methods
 
         // Records sign-in (redirected to Company.aspx), a ScriptResource.axd and a Save postback of Company.aspx,
-        // then runs the plug-in in a temporary directory, where it writes its log file.
+        // then runs the plug-in.
         [TestInitialize]
         public void RunPluginOnRecording()
         {
@@ -80,19 +76,7 @@ Sys.WebForms.PageRequestManager.getInstance()._updateControls(['tctl00$Main$Upda
             AddPage(webTest, result, save, "text/plain; charset=utf-8", "1|#||4|0|updatePanel|ctl00_Main_UpdatePanel1||");
 
             recording = new PostWebTestRecordingEventArgs(result, webTest);
-
-            previousDirectory = Environment.CurrentDirectory;
-            workingDirectory = Path.Combine(Path.GetTempPath(), "ControlIDShrinkerTest-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(workingDirectory);
-            Environment.CurrentDirectory = workingDirectory;
             new ControlIDShrinker().PostWebTestDynamicParameterDetection(null, recording);
-        }
-
-        [TestCleanup]
-        public void RemoveWorkingDirectory()
-        {
-            Environment.CurrentDirectory = previousDirectory;
-            Directory.Delete(workingDirectory, true);
         }
 
         [TestMethod]
@@ -156,6 +140,34 @@ Sys.WebForms.PageRequestManager.getInstance()._updateControls(['tctl00$Main$Upda
 
             CollectionAssert.AreEqual(new[] { "{{#ibtnEdit}}.x", "{{#ibtnEdit}}.y" }, clickBody.FormPostParameters.Select(p => p.Name).ToArray());
             Assert.AreEqual("9", clickBody.FormPostParameters[0].Value);
+        }
+
+        // A comment recorded before the pages (an item without a result), a transaction's result after them, and a site at
+        // the server's root, whose URLs are kept.
+        [TestMethod]
+        public void KeepsCommentsAndRootSiteUrls()
+        {
+            const string RootUrl = "http://inventory/Login.aspx";
+            var webTest = new DeclarativeWebTest();
+            var result = new WebTestResult();
+            webTest.Items.Add(new Comment());
+            AddPage(webTest, result, new WebTestRequest(RootUrl), "text/html; charset=utf-8", LoginHtml);
+            AddPage(webTest, result, new WebTestRequest("http://inventory/ScriptResource.axd?d=Yq3n"), "application/x-javascript", "// ScriptResource");
+            AddPage(webTest, result, new WebTestRequest(RootUrl), "text/html; charset=utf-8", CompanyHtml);
+            result.Children.Add(new TransactionResult());
+
+            new ControlIDShrinker().PostWebTestDynamicParameterDetection(null, new PostWebTestRecordingEventArgs(result, webTest));
+
+            Assert.IsInstanceOfType(webTest.Items[0], typeof(Comment));
+            CollectionAssert.AreEqual(new[] { RootUrl, RootUrl }, webTest.Items.Skip(1).Cast<WebTestRequest>().Select(r => r.Url).ToArray());
+        }
+
+        private class Comment : WebTestItem
+        {
+        }
+
+        private class TransactionResult : WebTestResultUnit
+        {
         }
 
         private static void AddPage(DeclarativeWebTest webTest, WebTestResult result, WebTestRequest request, string contentType, string body)

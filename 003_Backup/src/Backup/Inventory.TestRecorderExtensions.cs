@@ -43,7 +43,7 @@ namespace Inventory.TestRecorderExtensions
         public override void PostWebTestDynamicParameterDetection(object sender, PostWebTestRecordingEventArgs e)
         {
             Debugger.Launch();
-            StreamWriter logger = File.CreateText(@"C:\Program Files\Microsoft Visual Studio 10.0\Common7\IDE\PrivateAssemblies\WebTestPlugins\log.txt");
+            StreamWriter logger = File.CreateText(Path.Combine(Path.GetTempPath(), "log.txt"));
             try
             {
                 logger.WriteLine("Current folder: " + Environment.CurrentDirectory);
@@ -63,6 +63,8 @@ namespace Inventory.TestRecorderExtensions
                         continue;
                     logger.Write("Start dealing with Children in index " + counter);
                     var recordedPage = (recordedWebTestResultUnit as WebTestResultPage);
+                    if (recordedPage == null)
+                        continue;
                     var webTestRequest = e.RecordedWebTest.GetItem(recordedPage.DeclarativeWebTestItemId) as WebTestRequest;
                     if (webTestRequest == null)
                     {
@@ -186,6 +188,8 @@ namespace Inventory.TestRecorderExtensions
                 if (recordedWebTestResultUnit == null)
                     continue;
                 var recordedPage = (recordedWebTestResultUnit as WebTestResultPage);
+                if (recordedPage == null)
+                    continue;
                 var webTestRequest = e.RecordedWebTest.GetItem(recordedPage.DeclarativeWebTestItemId) as WebTestRequest;
                 if (webTestRequest == null)
                 {
@@ -202,7 +206,7 @@ namespace Inventory.TestRecorderExtensions
                 if (webTestRequest.Url.Contains("ScriptResource.axd"))
                 {
                     e.RecordedWebTestResult.Children.RemoveAt(counter);
-                    e.RecordedWebTest.Items.RemoveAt(counter);
+                    e.RecordedWebTest.Items.Remove(webTestRequest);
                     counter--;
                     logger.WriteLine("\tScriptResource.axd is noisy children & removed successfully, children count is now " + e.RecordedWebTestResult.Children.Count);
                 }
@@ -230,7 +234,11 @@ namespace Inventory.TestRecorderExtensions
             {
                 var tempStart = uri.IndexOf("//");
                 start = uri.IndexOf('/', tempStart + 2);
+                if (start == -1)
+                    return uri;
                 start = uri.IndexOf('/', start + 1);
+                if (start == -1)
+                    return uri;
                 uri = uri.Remove(0, start);
             }
 
@@ -245,7 +253,8 @@ namespace Inventory.TestRecorderExtensions
             if (e.RecordedWebTestResult.Children.Count > nextItemIndex)
             {
                 var nextRecordedPage = (e.RecordedWebTestResult.Children[nextItemIndex] as WebTestResultPage);
-                nextTestRequest = e.RecordedWebTest.GetItem(nextRecordedPage.DeclarativeWebTestItemId) as WebTestRequest;
+                if (nextRecordedPage != null)
+                    nextTestRequest = e.RecordedWebTest.GetItem(nextRecordedPage.DeclarativeWebTestItemId) as WebTestRequest;
             }
 
             var IsInSamePage = false;
