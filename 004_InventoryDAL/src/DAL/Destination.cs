@@ -58,7 +58,7 @@ namespace Inventory.DAL
         public void GenerateCode()
         {
             InventoryEntities _context = new InventoryEntities();
-            string[] array = _context.Destination.Select(Des => Des.Code).ToArray();
+            string[] array = _context.Destination.Select(Des => Des.Code).ToArray().Where(c => !string.IsNullOrEmpty(c)).ToArray();
             int maximum = 0;
             if (((IEnumerable<string>)array).Count() > 0) 
                 maximum = ((IEnumerable<string>)array).Max(i => int.Parse(i));
