@@ -90,6 +90,7 @@ namespace Inventory.DAL
             {
                 var signal = new Elmah.ErrorSignal();
                 signal.Raise(exp);
+                throw;
             }
         }
 
