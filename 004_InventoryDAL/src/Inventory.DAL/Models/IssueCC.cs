@@ -57,9 +57,10 @@ namespace Inventory.DAL
                 Code = maxCode + 1;
                 FullCode = DalService.GetFullCode(Code, this.ProjectWarehouse, this.ProjectWarehouseReference);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                new ErrorSignal().Raise(new Exception(string.Format("Maximum Number of Issue To Cost Center Has Been Reached For The Current Year")));
+                new ErrorSignal().Raise(ex);
+                throw;
             }
         }
 
