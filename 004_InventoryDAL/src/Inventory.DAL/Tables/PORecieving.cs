@@ -82,6 +82,7 @@ namespace Inventory.DAL
             catch (Exception ex)
             {
                 new Elmah.ErrorSignal().Raise(ex);
+                throw;
             }
         }
 
