@@ -89,11 +89,14 @@ namespace Inventory.DAL
             }
             set
             {
-                this.OnIDChanging(value);
-                this.ReportPropertyChanging("ID");
-                _ID = StructuralObject.SetValidValue(value);
-                this.ReportPropertyChanged("ID");
-                this.OnIDChanged();
+                if (_ID != value)
+                {
+                    this.OnIDChanging(value);
+                    this.ReportPropertyChanging("ID");
+                    _ID = StructuralObject.SetValidValue(value);
+                    this.ReportPropertyChanged("ID");
+                    this.OnIDChanged();
+                }
             }
         }
         private global::System.Int32 _ID;
