@@ -41,7 +41,7 @@ namespace Inventory.DAL
                 prefix = warehouse.Code;
             }
 
-            return DalService.GetFullCode(code.ToString(), prefix);
+            return DalService.GetFullCode(code.ToString("000000"), prefix);
         }
 
         public static string GetFullCode(string code, string warehouseCode)
