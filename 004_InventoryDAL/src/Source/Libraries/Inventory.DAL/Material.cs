@@ -384,7 +384,7 @@ namespace Inventory.DAL
             [UIHint("ForeignKeyLiteral")]
             public object UOM { get; set; }
             [RegularExpression(@"\d+(\.\d+)?")]
-            [Range(0,0)]
+            [Range(0, double.MaxValue)]
             [DynamicDataHelpers.GridAlignment(System.Web.UI.WebControls.HorizontalAlign.Right)]
             public object Width { get; set; }
             [RegularExpression(@"\d+(\.\d+)?")]
