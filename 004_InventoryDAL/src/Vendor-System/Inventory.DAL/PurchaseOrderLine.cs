@@ -644,7 +644,7 @@ namespace Inventory.DAL
                 if (quantityReceivedInInspection < 0)
                     quantityReceivedInInspection = GetTotalReceivedInArea("inspection");
 
-                return quantityReceivedInInspection * decimal.Parse(_ConversionRatio.Value.ToString());
+                return quantityReceivedInInspection * (_ConversionRatio ?? 1m);
             }
             set
             {
@@ -659,7 +659,7 @@ namespace Inventory.DAL
                 if (quantityReceivedInInventory < 0)
                     quantityReceivedInInventory = GetTotalReceivedInArea("Inventory");
 
-                return quantityReceivedInInventory * decimal.Parse(_ConversionRatio.Value.ToString());
+                return quantityReceivedInInventory * (_ConversionRatio ?? 1m);
             }
             set
             {
@@ -675,7 +675,7 @@ namespace Inventory.DAL
                 if (quantityReceivedInQuarantine < 0)
                     quantityReceivedInQuarantine = GetTotalReceivedInArea("quarantine");
 
-                return quantityReceivedInQuarantine * decimal.Parse(_ConversionRatio.Value.ToString());
+                return quantityReceivedInQuarantine * (_ConversionRatio ?? 1m);
             }
             set
             {
@@ -690,7 +690,7 @@ namespace Inventory.DAL
                 if (quantityReceivedOnSite < 0)
                     quantityReceivedOnSite = GetTotalReceivedInArea("IOS");
 
-                return quantityReceivedOnSite * decimal.Parse(_ConversionRatio.Value.ToString());
+                return quantityReceivedOnSite * (_ConversionRatio ?? 1m);
             }
             set
             {
