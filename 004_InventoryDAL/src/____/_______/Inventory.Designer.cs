@@ -37,11 +37,16 @@ namespace Inventory.DAL {
 		    InventoryEntities dbEntities = new InventoryEntities();
 		
 		    // 檢查 工程名稱 是否重複?
-		    var destId = (int) DestinationReference.EntityKey.EntityKeyValues.FirstOrDefault().Value;
-		    Project nameProject = (from p in dbEntities.Project
+		    var destKey = DestinationReference.EntityKey;
+		    Project nameProject = null;
+		    if (destKey != null && !destKey.IsTemporary)
+		    {
+		        var destId = (int) destKey.EntityKeyValues.FirstOrDefault().Value;
+		        nameProject = (from p in dbEntities.Project
 		                             where (p.Destination.ID == destId)
 		                             && p.Name == this.Name
 		                             select p).FirstOrDefault();
+		    }
 		
 		    // 檢查 工程代碼 是否重複?
 		    Project codeProject = (from p in dbEntities.Project 
