@@ -42,7 +42,8 @@ namespace Inventory.Business.StateMachines.Tests
         ]
         public void SaveTest()
         {
-            System.Diagnostics.Debugger.Break();
+            if (System.Diagnostics.Debugger.IsAttached)
+                System.Diagnostics.Debugger.Break();
 
             List<Inventory.Business.DomainObjects.Warehouse> warehouseList = LookupFacade.GetWarehouses();
             int warehouseId = warehouseList[1].ID;
