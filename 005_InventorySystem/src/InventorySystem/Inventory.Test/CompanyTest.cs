@@ -54,6 +54,8 @@ namespace Inventory.Test
         public void CompanyDeleteTest()
         {
             InventoryEntities context = new InventoryEntities();
+            if (this.CompanyID == 0)
+                CompanyInsertTest();
             int companyID = this.CompanyID;
             Company companyToDelete = context.Company.Where(i => i.ID == companyID).First();
 
