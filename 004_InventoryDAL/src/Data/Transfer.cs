@@ -80,7 +80,7 @@ namespace Inventory.DAL
                     model.Transfer.Where(t => t.ToProjectWarehouse != null && t.ToProjectWarehouse.Warehouse.ID == ToProjectWarehouse.Warehouse.ID).Select(t => t.InCode).Max().GetValueOrDefault()+1;
                        
 
-                    InFullCode = DalService.GetFullCode(InCode.ToString(), ToProjectWarehouse.Warehouse.Code);
+                    InFullCode = DalService.GetFullCode(InCode.Value.ToString("000000"), ToProjectWarehouse.Warehouse.Code);
 
 
                 }

@@ -275,7 +275,7 @@ namespace Inventory.DAL
 
                 
                 Code = lastCode.GetValueOrDefault() + 1;
-                this.FullCode = DalService.GetFullCode(Code.ToString(), this.ProjectWarehouse.Warehouse.Code);
+                this.FullCode = DalService.GetFullCode(Code.Value.ToString("000000"), this.ProjectWarehouse.Warehouse.Code);
             }
             catch (Exception e)
             {

@@ -45,7 +45,7 @@ namespace Inventory.DAL
                 if (this.Warehouse != null)
                 {
                     Code = intLastCode.GetValueOrDefault() + 1;
-                    FullCode = DalService.GetFullCode(Code.ToString(), this.Warehouse.Code);
+                    FullCode = DalService.GetFullCode(Code.ToString("000000"), this.Warehouse.Code);
                 }
             }
             catch (Exception ee)
