@@ -86,6 +86,7 @@ namespace Inventory.DAL
             catch (Exception ex)
             {
                 ErrorSignal.FromCurrentContext().Raise(ex);
+                throw;
             }          
         }
 

@@ -82,6 +82,7 @@ namespace Inventory.DAL
             catch (Exception ex)
             {
                 LoggingService.Log(ex);
+                throw;
             }
         }
 

@@ -33,6 +33,7 @@ namespace Inventory.Business
             catch (Exception ex)
             {
                 LoggingService.Log(ex);
+                throw;
             }
         }
 

@@ -280,7 +280,7 @@ namespace Inventory.DAL
             catch (Exception e)
             {
                 new ErrorSignal().Raise(e);
-            
+                throw;
             }
         }
 

@@ -51,6 +51,7 @@ namespace Inventory.DAL
             catch (Exception ee)
             {
                 Elmah.ErrorSignal.FromCurrentContext().Raise(ee);
+                throw;
             }
         }
         public void ReleaseLock()

@@ -324,6 +324,7 @@ namespace Inventory.DAL
             }
             catch (Exception ex) {
                 new ErrorSignal().Raise(ex);
+                throw;
             }
         }
 
