@@ -9,7 +9,7 @@ namespace Inventory.Business.API
         private bool isLocked = false;
         public string GetCode(string Code)
         {
-            isLocked = contractLocker.WaitOne(100);
+            isLocked = contractLocker.WaitOne();
             try
             {
                 int tempCode = Convert.ToInt32(Code);
