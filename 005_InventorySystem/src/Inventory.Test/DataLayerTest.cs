@@ -95,6 +95,23 @@ namespace Inventory.Test
             }
         }
 
+        /// <summary>
+        /// What the site's pages ask of new and edited rows: full codes, uniqueness, received quantities and keys bound back
+        /// </summary>
+        [TestMethod]
+        public void PageRulesTest()
+        {
+            using (var context = new InventoryEntities())
+            {
+                ProjectWarehouse store = context.ProjectWarehouse.Include("Warehouse").First(pw => pw.ID == 1);
+                Assert.AreEqual(store.Warehouse.Code + "-000042", DalService.GetFullCode(42, store, null));
+                Assert.AreEqual(0, new Project { Name = "Unplaced project", Code = Guid.NewGuid().ToString("N").Substring(0, 8) }.CheckUniqueness().Count);
+                Assert.AreEqual(5m, new PurchaseOrderLine { QuantityReceivedInInventoryUOM = 5 }.QuantityReceivedInInventoryUOM);
+                WarehouseMaterial stock = context.WarehouseMaterial.First(wm => wm.ID == 1);
+                stock.ID = 1;
+            }
+        }
+
         private static Warehouse Read(InventoryEntities context, int id)
         {
             return context.Warehouse.Include("WarehouseStatus").Include("TransactionType").Include("ProjectWarehouse.Project").First(w => w.ID == id);
