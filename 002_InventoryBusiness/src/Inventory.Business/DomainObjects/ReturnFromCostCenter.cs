@@ -1,8 +1,6 @@
 namespace Inventory.Business.DomainObjects
 {
-    public class ReturnFromCostCenterItem
+    public class ReturnFromCostCenter : Transaction
     {
-        public ReturnFromCostCenter ReturnFromCostCenter { get; set; }
-        public MaterialItem MaterialItem { get; set; }
     }
 }

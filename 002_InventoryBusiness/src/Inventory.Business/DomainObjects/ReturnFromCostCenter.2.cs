@@ -1,6 +1,0 @@
-namespace Inventory.Business.DomainObjects
-{
-    public class ReturnFromCostCenter : Transaction
-    {
-    }
-}

@@ -1,0 +1,8 @@
+namespace Inventory.Business.DomainObjects
+{
+    public class ReturnFromCostCenterItem
+    {
+        public ReturnFromCostCenter ReturnFromCostCenter { get; set; }
+        public MaterialItem MaterialItem { get; set; }
+    }
+}
