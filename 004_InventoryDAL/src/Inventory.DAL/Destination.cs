@@ -60,8 +60,8 @@ namespace Inventory.DAL
             InventoryEntities _context = new InventoryEntities();
             string[] array = _context.Destination.Select(Des => Des.Code).ToArray().Where(c => !string.IsNullOrEmpty(c)).ToArray();
             int maximum = 0;
-            if (((IEnumerable<string>)array).Count() > 0) 
-                maximum = ((IEnumerable<string>)array).Max(i => int.Parse(i));
+            if (array.Count() > 0) 
+                maximum = array.Max(i => int.Parse(i));
             this.Code = (maximum + 1).ToString();
         }
 

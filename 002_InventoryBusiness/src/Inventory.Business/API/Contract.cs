@@ -130,7 +130,7 @@ namespace Inventory.Business.API
 
             if (options.DatePlacedTo != null)
             {
-                DateTime datePlacedTo = (DateTime)options.DatePlacedTo.Value.Date;
+                DateTime datePlacedTo = options.DatePlacedTo.Value.Date;
                 iquery = iquery.Where(c => c.EndDate <= datePlacedTo);
             }
 
