@@ -264,6 +264,7 @@ namespace Inventory.DAL
             {
                 var ctx = new InventoryEntities();
 
+                DalService.Load(ProjectWarehouseReference);
                 if(!ProjectWarehouse.WarehouseReference.IsLoaded) ProjectWarehouse.WarehouseReference.Load();
 
 

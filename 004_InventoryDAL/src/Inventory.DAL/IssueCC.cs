@@ -53,6 +53,7 @@ namespace Inventory.DAL
             InventoryEntities conte = new InventoryEntities();
             try
             {
+                DalService.Load(DalService.Load(ProjectWarehouseReference).WarehouseReference);
                 int maxCode = conte.IssuetoCC.Where(adj => adj.ProjectWarehouse.Warehouse.ID == this.ProjectWarehouse.Warehouse.ID).OrderByDescending(adj => adj.Code).Select(adj => adj.Code).FirstOrDefault();
                 Code = maxCode + 1;
                 FullCode = DalService.GetFullCode(Code, this.ProjectWarehouse, this.ProjectWarehouseReference);

@@ -69,6 +69,7 @@ namespace Inventory.DAL
             DalService.Load(PurchaseOrderReference);
             try
             {
+                DalService.Load(DalService.Load(PurchaseOrder.ProjectWarehouseReference).WarehouseReference);
                 var lastCode = (from por in db.PORecieving
                                 where por.PurchaseOrder.ProjectWarehouse.Warehouse.ID ==
                                       PurchaseOrder.ProjectWarehouse.Warehouse.ID

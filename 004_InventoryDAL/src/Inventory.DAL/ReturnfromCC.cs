@@ -316,6 +316,7 @@ namespace Inventory.DAL
             var c = new InventoryEntities();
             var isto = DalService.Load(IssuetoCCReference);
             try {
+                DalService.Load(DalService.GetProjectWarehouse(IssuetoCCReference).WarehouseReference);
                 var code = from r in c.ReturnfromCC
                             where r.IssuetoCC.ProjectWarehouse.Warehouse.ID == IssuetoCC.ProjectWarehouse.Warehouse.ID
                             orderby r.Code descending select r.Code;

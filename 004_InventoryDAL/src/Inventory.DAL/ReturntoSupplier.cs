@@ -34,14 +34,14 @@ namespace Inventory.DAL
             Inventory.DAL.InventoryEntities entities = new InventoryEntities();
             try
             {
-                int? intLastCode = entities.ReturntoSupplier.Where(p => p.Warehouse.ID == Warehouse.ID)
-                                                            .OrderByDescending(r => r.Code)
-                                                            .Select(p => p.Code).FirstOrDefault();
                 if (!this.WarehouseReference.IsLoaded)
                 {
                     try { this.WarehouseReference.Load(); }
                     catch { }
                 }
+                int? intLastCode = entities.ReturntoSupplier.Where(p => p.Warehouse.ID == Warehouse.ID)
+                                                            .OrderByDescending(r => r.Code)
+                                                            .Select(p => p.Code).FirstOrDefault();
                 if (this.Warehouse != null)
                 {
                     Code = intLastCode.GetValueOrDefault() + 1;

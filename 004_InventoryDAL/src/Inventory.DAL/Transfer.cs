@@ -65,6 +65,7 @@ namespace Inventory.DAL
             {
                 if (String.IsNullOrEmpty(OutFullCode))
                 {
+                    DalService.Load(DalService.Load(FromProjectWarehouseReference).WarehouseReference);
                     OutCode =
                         (model.Transfer.Where(t => t.FromProjectWarehouse.Warehouse.ID == FromProjectWarehouse.Warehouse.ID)
                             .OrderByDescending(t => t.OutCode)
@@ -76,6 +77,7 @@ namespace Inventory.DAL
 
                 if (String.IsNullOrEmpty(InFullCode))
                 {
+                    DalService.Load(DalService.Load(ToProjectWarehouseReference).WarehouseReference);
                     InCode =
                     model.Transfer.Where(t => t.ToProjectWarehouse != null && t.ToProjectWarehouse.Warehouse.ID == ToProjectWarehouse.Warehouse.ID).Select(t => t.InCode).Max().GetValueOrDefault()+1;
                        

@@ -96,7 +96,7 @@ namespace Inventory.Test
         }
 
         /// <summary>
-        /// What the site's pages ask of new and edited rows: full codes, uniqueness, received quantities and keys bound back
+        /// What the site's pages ask of new and edited rows: full codes, uniqueness, received quantities, keys bound back and codes for rows read alone
         /// </summary>
         [TestMethod]
         public void PageRulesTest()
@@ -109,6 +109,36 @@ namespace Inventory.Test
                 Assert.AreEqual(5m, new PurchaseOrderLine { QuantityReceivedInInventoryUOM = 5 }.QuantityReceivedInInventoryUOM);
                 WarehouseMaterial stock = context.WarehouseMaterial.First(wm => wm.ID == 1);
                 stock.ID = 1;
+
+                var returned = new ReturntoSupplier { Title = "Returned", CreationDate = DateTime.Now, FullCode = "", Warehouse = store.Warehouse };
+                var issue = new IssuetoCC { CreationDate = DateTime.Now, FullCode = "", ProjectWarehouse = store };
+                var fromIssue = new ReturnfromCC { CreationDate = DateTime.Now, FullCode = "", IssuetoCC = issue };
+                var order = new PurchaseOrder { CreatedDate = DateTime.Now, Creator = "Buyer", ProjectWarehouse = store };
+                var received = new PORecieving { ReceivingDate = DateTime.Now, SupplierInvoiceNumber = "", ManualCode = "", Type = "", PurchaseOrder = order };
+                context.AddToReturntoSupplier(returned);
+                context.AddToReturnfromCC(fromIssue);
+                context.AddToPORecieving(received);
+                context.SaveChanges();
+                ReturntoSupplier returnedAlone = new InventoryEntities().ReturntoSupplier.First(r => r.ID == returned.ID);
+                returnedAlone.GenerateCode();
+                Assert.AreEqual("NCS-000001", returnedAlone.FullCode);
+                IssuetoCC issueAlone = new InventoryEntities().IssuetoCC.First(i => i.ID == issue.ID);
+                issueAlone.GenerateCode();
+                StringAssert.StartsWith(issueAlone.FullCode, "NCS-");
+                ReturnfromCC fromIssueAlone = new InventoryEntities().ReturnfromCC.First(r => r.ID == fromIssue.ID);
+                fromIssueAlone.GenerateCode();
+                StringAssert.StartsWith(fromIssueAlone.FullCode, "NCS-");
+                PORecieving receivedAlone = new InventoryEntities().PORecieving.First(r => r.ID == received.ID);
+                receivedAlone.GenerateCode();
+                StringAssert.StartsWith(receivedAlone.FullCode, "NCS-");
+                Adjustment adjustment = new InventoryEntities().Adjustment.First(a => a.ID == 53);
+                adjustment.GenerateCode();
+                StringAssert.StartsWith(adjustment.FullCode, "NSC-");
+                Transfer transfer = new InventoryEntities().Transfer.First(t => t.ID == 1);
+                transfer.OutFullCode = null;
+                transfer.GenerateCode();
+                StringAssert.StartsWith(transfer.OutFullCode, "OCS-");
+                StringAssert.StartsWith(transfer.InFullCode, "ABS-");
             }
         }
 
